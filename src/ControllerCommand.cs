@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class ControllerCommand : ICommand {
+
+    public ControllerCommand() {
+    }
+
+    public virtual void Execute(IMessage message) {
+    }
+}

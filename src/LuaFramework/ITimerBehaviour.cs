@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace LuaFramework
+{
+    public interface ITimerBehaviour
+    {
+        void TimerUpdate();
+    }
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+namespace LuaFramework
+{
+    public class WindowData
+    {
+        public string name;
+        public int level;
+        public GameObject go;
+        public WindowData()
+        {
+        }
+    }
+}

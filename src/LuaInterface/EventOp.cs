@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace LuaInterface
+{
+    public enum EventOp
+    {
+        None,
+        Add,
+        Sub,
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+#if UNITY_5_3_OR_NEWER
+using UnityEngine;
+#endif
+
+namespace LuaInterface
+{
+	public delegate int LuaCSFunction(IntPtr luaState);	
+}

@@ -1,0 +1,12 @@
+using System;
+using Object = System.Object;
+
+namespace LuaInterface
+{
+    public static class ToLuaFlags
+    {
+        public const int INDEX_ERROR = 1;
+
+        public const int USE_INT64 = 2;
+    }
+}

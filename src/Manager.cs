@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class Manager : Base, IManager
+{
+    public Manager()
+    {
+    }
+
+    void Start()
+    {
+    }
+
+
+    void Update()
+    {
+    }
+}

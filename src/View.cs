@@ -1,0 +1,12 @@
+using UnityEngine;
+
+
+public class View : Base, IView {
+
+    public View() {
+    }
+
+    public virtual void OnMessage(IMessage message) {
+    }
+
+}

@@ -1,0 +1,3 @@
+using ProtoBuf;
+using ProtoBuf.Meta;
+using UnityEngine;
