@@ -1,6 +1,6 @@
 using System;
 using LuaInterface;
-using EntryLoader;
+using static EntryLoader;
 
 public class EntryLoader_AvaterConfigEntryWrap
 {

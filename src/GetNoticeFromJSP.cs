@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using LitJson;
 using ActClient;
 using LuaFramework;
+using NoticeData = LuaFramework.NoticeData;
 
 public class GetNoticeFromJSP : MonoBehaviour {
 	private string noticeContent;

@@ -8,7 +8,6 @@ using UnityEngine;
 
 using System.Collections;
 using cn.sharesdk.unity3d;
-using MiniJSON;
 public class ShareInterface : MonoBehaviour
 {
 

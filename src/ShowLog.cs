@@ -30,7 +30,8 @@ public class ShowLog : MonoBehaviour {
     public void Log(string msg)
     {
         if (instance == null) return;
-
+        if (!IsOpen || Pause) return;
+        content += "\n" + msg;
     }
 
     void Awake()

@@ -9,7 +9,7 @@ namespace ActClient
 {
     public class GameApplication
     {
-        private const string _serverCenter = "http://203.0.113.10:8080/sdk/platform";
+        private static string _serverCenter { get { return LuaHelper.GetEntryLoader().GetUrl(200); } }
         private const string _channel = "xm";
         private const string _appId = "YOUR_APP_ID";
 

@@ -1,4 +1,5 @@
 using UnityEngine;
+using SystemParam_data = EntryLoader.SystemParamsConfigEntry;
 
 namespace LuaFramework
 {

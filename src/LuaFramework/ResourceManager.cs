@@ -6,10 +6,8 @@ using System.Collections;
 using ActClient;
 using LuaInterface;
 using Core.Objects;
-using CNetwork;
 using Msg;
 using ProtoBuf;
-using Data.TG.const_data;
 
 
 namespace LuaFramework {

@@ -669,7 +669,7 @@ namespace LuaFramework
             // The -2 fills the slot where SavePlotDescRecord passes each list position;
             // callBackParam goes to the saver unchanged.
             LuaHelper.GetResManager().SaveAudioFile(storyAudio.clip, storyAudio.storyData, storyAudio.playerId,
-                        storyAudio.plotId, storyAudio.index, storyAudio.stageId, -2, storyAudio.lenght, callBackParam,null);
+                        storyAudio.plotId, storyAudio.index, storyAudio.stageId, -2, storyAudio.lenght, callBackParam,null,true);
         }
         /// <summary>
         /// 保存关卡音频文件
@@ -684,7 +684,7 @@ namespace LuaFramework
             }
             // Same as the story upload, but with null story data.
             LuaHelper.GetResManager().SaveAudioFile(storyAudio.clip, null, storyAudio.playerId,
-                        storyAudio.plotId, storyAudio.index, storyAudio.stageId, -2, storyAudio.lenght, callBackParam,null);
+                        storyAudio.plotId, storyAudio.index, storyAudio.stageId, -2, storyAudio.lenght, callBackParam,null,true);
         }
         /// <summary>
         /// 停止录音
@@ -936,7 +936,7 @@ namespace LuaFramework
                 if (isFirst)
                 {
                     LuaHelper.GetResManager().SaveAudioFile(savePlotRecordList[i].clip, savePlotRecordList[i].storyData, savePlotRecordList[i].playerId.ToString(),
-                          savePlotRecordList[i].plotId, savePlotRecordList[i].index, savePlotRecordList[i].stageId, i, savePlotRecordList[i].lenght, null,null);
+                          savePlotRecordList[i].plotId, savePlotRecordList[i].index, savePlotRecordList[i].stageId, i, savePlotRecordList[i].lenght, null,null,true);
                 }
             }
 

@@ -8,10 +8,7 @@ using System.Collections.Generic;
 using Core.Objects;
 using Aliyun.OSS;
 using ActClient;
-using ActClientServer;
-using ActionBuf.Hallway;
 using LitJson;
-using LuaFramework.ResourceAsync;
 using LuaInterface;
 
 namespace LuaFramework {
@@ -1114,11 +1111,11 @@ namespace LuaFramework {
 
         public string GetIp() {
             string waiwangIP = string.Empty;
-            waiwangIP = "203.0.113.10";//正式发布
+            waiwangIP = EntryLoader.GetUrl(201);//正式发布
             return waiwangIP;
         }
         public string GetPort() {
-            return "8123";
+            return EntryLoader.GetUrl(202);
         }
         #endregion
 

@@ -17,7 +17,9 @@ namespace Msg
               [global::ProtoBuf.ProtoEnum(Name=@"LT_ForceVictory", Value=5)]
               LT_ForceVictory = 5,
               [global::ProtoBuf.ProtoEnum(Name = @"LT_UseProps", Value = 6)]
-              LT_UseProps = 6
+              LT_UseProps = 6,
+              [global::ProtoBuf.ProtoEnum(Name = @"LT_UseBagProps", Value = 7)]
+              LT_UseBagProps = 7
   }
   
 }

@@ -33,17 +33,13 @@ namespace ViewDataInfo {
         public int ResetNum;
         public PbItem ResetCost = new PbItem();
         public int CfgId;
-        /// <summary>
-        /// The global:: prefix resolves these enum types from the global namespace rather than from
-        /// ViewDataInfo.
-        /// </summary>
-        public global::MatchPlayerState PlayerState;
+        public MatchPlayerState PlayerState;
         public long CreaterId;
         public PbPlayer Creater = new PbPlayer();
-        public global::MatchRoomState RoomState;
+        public MatchRoomState RoomState;
         public int RemainTime;
         public long LeaderId;
-        public global::MatchType Type;
+        public MatchType Type;
     }
     public class PbItem {
         public long Id;

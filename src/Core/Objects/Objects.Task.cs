@@ -1,11 +1,4 @@
-using Core.Utils;
-using Core.Structs;
 using System.Collections.Generic;
-
-using WeaponStruct = Core.Structs.Weapon;
-using SkillStruct = Core.Structs.Skill;
-
-using Core.GameEditor;
 
 namespace Core.Objects {
     //任务目标

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Linq;
 using System.Collections.Generic;
-using Ralvavia;
 
 namespace Core.Objects {
 	public class TG_ElementEntry {

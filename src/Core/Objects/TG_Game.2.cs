@@ -1,10 +1,6 @@
 using Core;
-using Core.Datas;
-using Core.Messanger;
 using Core.Objects;
-using Core.Util;
 using Msg;
-using SimpleFramework;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Core.Utilities;
-using Core.Diagnostics;
 
 namespace Core.Objects
 {

@@ -297,7 +297,7 @@ namespace Core.Objects
             {
                 if(birdType == Msg.EffectType.ET_Gold)
                 {
-                    SpecialExplodeCross(tarPos, infect);
+                    SpecialExplodeCross(tarPos, infect, false);
                 }
                 else if (birdType == Msg.EffectType.ET_Hor)
                 {
@@ -608,11 +608,11 @@ namespace Core.Objects
 
         private void onReleaseItem(ref TG_Item item, bool isExplode = true)
         {
-            if (isExplode && item.BlockId > 0 && m_Status < Msg.GameStatus.Ended)
+            if (isExplode && item.BlockId > 0 && m_Status < Msg.GameStatus.GS_AVictory)
             {
                 logger.Debug("remove item {0} :{1} type:{2}", item.Index, item.BlockId, item.ItemType);
             }
-            if(isExplode && !item.IsItemSecondBoom() && m_Status < Msg.GameStatus.Ended)
+            if(isExplode && !item.IsItemSecondBoom() && m_Status < Msg.GameStatus.GS_AVictory)
             {
                 DoCheckTaskTarget(item.ExternalId);
             }

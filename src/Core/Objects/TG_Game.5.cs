@@ -1,6 +1,5 @@
 namespace Core.Objects
 {
-    using Core.Utils;
     using Msg;
     using System;
     using System.Collections.Generic;
@@ -111,7 +110,7 @@ namespace Core.Objects
 
         private void doCheckMoved()
         {
-            if (this.m_Status >= GameStatus.GS_Settlement)
+            if (this.m_Status >= GameStatus.GS_AVictory)
             {
                 return;
             }

@@ -11,7 +11,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Linq;
-using Core.DB;
 
 namespace Core.Objects
 {

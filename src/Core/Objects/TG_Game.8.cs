@@ -68,7 +68,7 @@ namespace Core.Objects
             try
             {
 
-                if (m_Status == Msg.GameStatus.GS_Prepair)
+                if (m_Status == Msg.GameStatus.GS_PARPER)
                 {
                     logger.Warn("游戏没有开始");
                     return null;
@@ -110,7 +110,7 @@ namespace Core.Objects
             try
             {
 
-                if (m_Status == Msg.GameStatus.GS_Prepair)
+                if (m_Status == Msg.GameStatus.GS_PARPER)
                 {
                     logger.Warn("游戏没有开始");
                     return null;

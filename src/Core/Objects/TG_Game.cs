@@ -8,6 +8,8 @@ namespace Core.Objects
     public partial class TG_Game
     {
         public static int Version = 21;
+        // 无效的格子索引
+        public const int InvalidIndex = -1;
         // 是否初始化中
         public bool Initing { get; set; }
 
@@ -834,7 +836,7 @@ namespace Core.Objects
 
         public void Update(long now)
         {
-            if (this.m_Status >= GameStatus.GS_Over) //成功引导离开对局
+            if (this.m_Status >= GameStatus.GS_AVictory) //成功引导离开对局
             {
                 return;
             }

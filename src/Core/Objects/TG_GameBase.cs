@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Assets.Scripts.Utils;
 
 namespace Core.Objects
 {
@@ -613,7 +612,7 @@ namespace Core.Objects
         {
             var centerIndex = GetIndexByPos(pos);
             infect = infect <= 2 ? GetInfectByIndex(centerIndex) : infect;
-            PlayEffect(centerIndex, isSuper? Msg.EffectType.ET_SuperBird : Msg.EffectType.ET_Bird);
+            PlayEffect(centerIndex, isSuper? Msg.EffectType.ET_SuperBoom : Msg.EffectType.ET_Bird);
             TG_Item toCenterItem = CollectionUtil.At(Items, centerIndex);
             var detonateColor = toCenterItem.GetColorType();
             var top = new Vec2(0 + pos.X, -1 + pos.Y);

@@ -1,5 +1,4 @@
 using NLog;
-using Core.Utils;
 
 namespace Core.Objects
 {

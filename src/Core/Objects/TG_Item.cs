@@ -2,12 +2,8 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Core.Array;
-using Core.Algorithm;
-using Core.Msg;
+using Msg;
 #if UNITY_EDITOR
-using Core.Debugger;
-using Core.Template;
 #endif
 
 namespace Core.Objects

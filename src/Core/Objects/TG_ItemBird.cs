@@ -1,7 +1,6 @@
 using System;
-using Core.Msg;
+using Msg;
 #if UNITY_EDITOR
-using Core.Debugger;
 #endif
 
 namespace Core.Objects

@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Core.Msg;
+using Msg;
 #if UNITY_EDITOR
-using Core.Debugger;
 #endif
 
 namespace Core.Objects

@@ -1,6 +1,5 @@
-using Core.Msg;
+using Msg;
 #if UNITY_EDITOR
-using Core.Debugger;
 #endif
 
 namespace Core.Objects

@@ -1,8 +1,6 @@
 using UnityEngine;
-using Core.Array;
-using Core.Msg;
+using Msg;
 #if UNITY_EDITOR
-using Core.Debugger;
 #endif
 
 namespace Core.Objects

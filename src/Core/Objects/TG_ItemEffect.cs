@@ -1,9 +1,7 @@
 using UnityEngine;
 using System;
-using Core.Msg;
+using Msg;
 #if UNITY_EDITOR
-using Core.Debugger;
-using Core.Template;
 #endif
 
 namespace Core.Objects

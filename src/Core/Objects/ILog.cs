@@ -1,0 +1,14 @@
+namespace Core.Objects
+{
+    // 对局日志接口（NLog.CLog 实现）
+    public interface ILog
+    {
+        void Info(string message);
+        void Info(string message, params object[] args);
+        void Trace(string message, params object[] args);
+        void Warn(string message, params object[] args);
+        void Debug(string message, params object[] args);
+        void Error(string message, params object[] args);
+        void Fatal(string message, params object[] args);
+    }
+}

@@ -1,0 +1,27 @@
+/*
+ * A byte buffer for network messages: empty, or holding the given bytes.
+ */
+using System.IO;
+
+namespace LuaFramework {
+    public class ByteBuffer {
+        MemoryStream stream = null;
+
+        public ByteBuffer() {
+            stream = new MemoryStream();
+        }
+
+        public ByteBuffer(byte[] data) {
+            stream = data != null ? new MemoryStream(data) : new MemoryStream();
+        }
+
+        public void Close() {
+            stream.Close();
+            stream = null;
+        }
+
+        public byte[] ToBytes() {
+            return stream.ToArray();
+        }
+    }
+}

@@ -1,0 +1,22 @@
+/*
+ * Tweens one axis of the local position (Direction picks X, Y or Z) from one value to another,
+ * leaving the other two axes as they are.
+ */
+using UnityEngine;
+
+public class TweenAxisValue : UITweener {
+    public enum Axis { X, Y, Z }
+
+    public Axis Direction = Axis.X;
+    public float from;
+    public float to;
+
+    protected override void OnUpdate(float factor, bool isFinished) {
+        Vector3 pos = transform.localPosition;
+        float value = from + (to - from) * factor;
+        if (Direction == Axis.X) pos.x = value;
+        else if (Direction == Axis.Y) pos.y = value;
+        else pos.z = value;
+        transform.localPosition = pos;
+    }
+}

@@ -1,0 +1,53 @@
+// Stands in for the engine's audio: AudioClip keeps real float samples (the WAV helper encodes them);
+// AudioSource plays nothing here, it only keeps its settings and a playing flag.
+using System;
+
+namespace UnityEngine
+{
+    public sealed class AudioClip : Object
+    {
+        float[] m_data = new float[0];
+        int m_channels = 1, m_frequency = 44100;
+
+        AudioClip() { }
+
+        public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
+        {
+            return new AudioClip { name = name, m_data = new float[lengthSamples * channels], m_channels = channels, m_frequency = frequency };
+        }
+
+        public int samples { get { return m_data.Length / m_channels; } }
+        public int channels { get { return m_channels; } }
+        public int frequency { get { return m_frequency; } }
+        public float length { get { return (float)samples / m_frequency; } }
+
+        // data is interleaved by channel; offsetSamples counts sample frames.
+        public bool GetData(float[] data, int offsetSamples)
+        {
+            int start = offsetSamples * m_channels;
+            for (int i = 0; i < data.Length; i++) data[i] = m_data.Length == 0 ? 0f : m_data[(start + i) % m_data.Length];
+            return true;
+        }
+        public bool SetData(float[] data, int offsetSamples)
+        {
+            int start = offsetSamples * m_channels;
+            for (int i = 0; i < data.Length && m_data.Length > 0; i++) m_data[(start + i) % m_data.Length] = data[i];
+            return true;
+        }
+    }
+
+    public sealed class AudioSource : Behaviour
+    {
+        public AudioClip clip;
+        public float volume = 1f;
+        public bool loop, mute, playOnAwake = true;
+        bool m_playing;
+
+        public bool isPlaying { get { return m_playing; } }
+        public void Play() { m_playing = clip != null; }
+        public void Play(ulong delay) { Play(); }
+        public void Stop() { m_playing = false; }
+        public void Pause() { m_playing = false; }
+        public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
+    }
+}

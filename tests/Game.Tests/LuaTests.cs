@@ -1,0 +1,135 @@
+using System;
+using System.IO;
+using System.Reflection;
+using LuaFramework;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    // Lua chunks run through LuaManager as GameManager runs them: scripts under Util.BundleCachePath + "lua/".
+    [Collection("Engine")]
+    public class LuaTests : IDisposable
+    {
+        readonly string root = Path.Combine(Path.GetTempPath(), "lua_" + Guid.NewGuid().ToString("N"));
+        readonly LuaManager lua;
+
+        public LuaTests()
+        {
+            Reset();
+            FrameDriver.Configure(root, Path.Combine(root, "StreamingAssets"), Path.Combine(root, "cache"));
+            string src = FindSrc();
+            foreach (string f in Directory.GetFiles(Path.Combine(src, "StreamingAssets", "lua"), "*.lua", SearchOption.AllDirectories))
+                Script(Path.GetRelativePath(Path.Combine(src, "StreamingAssets", "lua"), f).Replace(".lua", ""), File.ReadAllText(f));
+            lua = AppFacade.Instance.AddManager<LuaManager>("LuaScriptMgr");
+            lua.InitStart();
+        }
+
+        public void Dispose()
+        {
+            lua.Close();
+            Reset();
+            Directory.Delete(root, true);
+        }
+
+        static void Reset()
+        {
+            FrameDriver.Reset();
+            typeof(AppFacade).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        }
+
+        static string FindSrc()
+        {
+            for (DirectoryInfo d = new DirectoryInfo(AppContext.BaseDirectory); d != null; d = d.Parent)
+                if (File.Exists(Path.Combine(d.FullName, "src", "Game.csproj"))) return Path.Combine(d.FullName, "src");
+            throw new DirectoryNotFoundException("src");
+        }
+
+        void Script(string name, string code)
+        {
+            string path = Util.BundleCachePath + "lua/" + name + ".lua";
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, code);
+        }
+
+        object[] Run(string code)
+        {
+            Script("Test/Chunk", "Chunk = {}\nfunction Chunk.Run(...)\n" + code + "\nend");
+            lua.DoFile("Test/Chunk");
+            return lua.CallFunction("Chunk.Run");
+        }
+
+        [Fact]
+        public void LuaCreatesStageAndGameThroughBindings()
+        {
+            object[] r = Run(@"
+                local stage = Core.Objects.TG_Stage.Create()
+                stage.Step = 25
+                stage.Name = '第一关'
+                local game = Core.Objects.TG_GameCenter.CreateGame(stage, 1001, 1002, 7, 1)
+                return stage.Step, stage.Name, game.AplayerId, game.BplayerId, game.RandomSeed, game:IsARound(), game.RowNum * game.ColNum");
+
+            Assert.Equal(new object[] { 25, "第一关", 1001, 1002, 7, true, 81 }, r);
+        }
+
+        [Fact]
+        public void BadCallGivesLuaErrorWithCSharpMessageUnderPcall()
+        {
+            object[] r = Run(@"
+                local stage = Core.Objects.TG_Stage.Create()
+                Core.Objects.TG_Stage.Release(stage)
+                local ok, err = pcall(Core.Objects.TG_Stage.Release, stage)
+                return ok, err, Core.Objects.TG_Stage.Create().Step");
+
+            Assert.Equal(false, r[0]);
+            Assert.Contains("object is repeat release.", (string)r[1]);
+            Assert.Equal(0, r[2]);
+        }
+
+        [Fact]
+        public void UtilCallMethodReachesGameAndReturnsItsResults()
+        {
+            lua.DoFile("Logic/Game");
+            Script("Test/Sum", "function Game.Sum(a, b) return a + b, 'sum' end");
+            lua.DoFile("Test/Sum");
+
+            Assert.Equal(new object[] { 5, "sum" }, Util.CallMethod("Game", "Sum", 2, 3));
+            Assert.Equal(new object[] { 0 }, Util.CallMethod("Game", "GetTimeChangeStep"));
+            Assert.Null(Util.CallMethod("Game", "NoSuchFunction"));
+        }
+
+        // The argument checks and overload choice of the bindings, each reported to Lua as an error it can catch.
+        [Fact]
+        public void BadArgumentsAreLuaErrors()
+        {
+            object[] r = Run(@"
+                local Stage, Center = Core.Objects.TG_Stage, Core.Objects.TG_GameCenter
+                local stage = Stage.Create()
+                local function err(f, ...) local ok, e = pcall(f, ...) return e end
+                return err(Stage.Create, 1, 2),
+                    err(Center.CreateGame, stage, 'x', 2, 3, 4),
+                    err(Center.CreateGame, Center.New(), 1, 2, 3, 4),
+                    err(function() stage.Step = 'many' end),
+                    err(function() stage.NoSuchField = 1 end)");
+
+            Assert.Equal("invalid arguments to method: Core.Objects.TG_Stage.Create", r[0]);
+            Assert.Contains("bad argument #2 (integer expected, got string)", (string)r[1]);
+            Assert.Contains("bad argument #1 (Core.Objects.TG_Stage expected, got userdata)", (string)r[2]);
+            Assert.Contains("bad argument #2 (number expected, got string)", (string)r[3]);
+            Assert.Contains("NoSuchField", (string)r[4]);
+        }
+
+        // An error Lua does not catch reaches C# as a LuaException; the state stays usable.
+        [Fact]
+        public void UncaughtErrorThrowsLuaExceptionAndLuaGoesOn()
+        {
+            Script("Test/Fail", "Fail = {}\nfunction Fail.Now() Core.Objects.TG_Stage.Create(1, 2) end\nfunction Fail.After() return 'alive' end");
+            lua.DoFile("Test/Fail");
+
+            LuaException e = Assert.Throws<LuaException>(() => lua.CallFunction("Fail.Now"));
+            Assert.Contains("invalid arguments to method: Core.Objects.TG_Stage.Create", e.Message);
+            Assert.Equal(new object[] { "alive" }, lua.CallFunction("Fail.After"));
+        }
+    }
+}
