@@ -16,9 +16,6 @@ public class Facade {
             if (m_GameManager == null) {
                 m_GameManager = GameObject.Find("GameManager");
             }
-            if (m_GameManager == null) {
-                m_GameManager = new GameObject("GameManager");
-            }
             return m_GameManager;
         }
     }
@@ -36,17 +33,9 @@ public class Facade {
         m_controller.RegisterCommand(commandName, commandType);
     }
 
-    public virtual void RemoveCommand(string commandName) {
-        m_controller.RemoveCommand(commandName);
-    }
-
-    public virtual bool HasCommand(string commandName) {
-        return m_controller.HasCommand(commandName);
-    }
-
     public void RemoveMultiCommand(params string[] commandName) {
         for (int i = 0; i < commandName.Length; i++) {
-            RemoveCommand(commandName[i]);
+            m_controller.RemoveCommand(commandName[i]);
         }
     }
 
@@ -75,17 +64,5 @@ public class Facade {
         object manager = null;
         m_Managers.TryGetValue(typeName, out manager);
         return manager as T;
-    }
-
-    /// <summary>
-    /// 删除管理器
-    /// </summary>
-    public void RemoveManager(string typeName) {
-        object manager = null;
-        if (!m_Managers.TryGetValue(typeName, out manager)) {
-            return;
-        }
-        m_Managers.Remove(typeName);
-        UnityEngine.Object.Destroy((Component)manager);
     }
 }

@@ -155,10 +155,6 @@ public class GameTimerManager : MonoBehaviour
                 {
                     m_TimerList[i].Run();
                 }
-                else
-                {
-                    break;
-                }
             }
         }
     }

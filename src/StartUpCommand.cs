@@ -2,7 +2,8 @@
  * Start-up command: creates the managers on the "GameManager" object, each before the first one
  * that fetches it in Awake or Start. EntryLoader and SoundManager come before GameManager, whose
  * Awake fetches them and starts the resource check; GuideManager comes before the config parse
- * reaches the guide table. The GUI camera lives at "GameManager/GUI/Camera".
+ * reaches the guide table. The GUI camera lives at "GameManager/GUI/Camera", the effects under
+ * "EffectRoot". Last it starts GameApplication, whose Update Main runs every frame.
  */
 using UnityEngine;
 using ActClient;
@@ -27,7 +28,7 @@ public class StartUpCommand : ControllerCommand {
             cam.AddComponent<Camera>();
         }
         if (GameObject.Find("EffectRoot") == null) {
-            new GameObject("EffectRoot");
+            new GameObject("EffectRoot").transform.parent = gameMgr.transform;
         }
 
         //-----------------初始化管理器-----------------------

@@ -2333,8 +2333,14 @@ namespace LuaFramework {
             get { return EntryLoader.GetUrl(69); }
         }
         public bool AliyunUpload(string fileName, string targetName, string localFileName) {
-
-            return true;
+            aliClient = new OssClient(EntryLoader.GetUrl(90), aliyunAccessKeyId, aliyunAccessKeySecret, aliyunAccessToken);
+            try {
+                aliClient.PutObject(EntryLoader.GetUrl(89), string.Format("{0}/{1}", fileName, targetName), localFileName);
+                return true;
+            } catch (Aliyun.OSS.Common.OssException e) {
+                ACTDebug.LogError(e.Message);
+                return false;
+            }
         }
         #endregion
 

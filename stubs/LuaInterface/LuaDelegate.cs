@@ -60,10 +60,9 @@ public static class DelegateFactory
     {
         MethodInfo invoke = t.GetMethod("Invoke");
         Type[] types = Array.ConvertAll(invoke.GetParameters(), p => p.ParameterType);
-        foreach (MethodInfo m in typeof(LuaDelegate).GetMethods(BindingFlags.Public | BindingFlags.Instance))
+        foreach (MethodInfo m in typeof(LuaDelegate).GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
         {
-            if (m.ReturnType == invoke.ReturnType && m.DeclaringType == typeof(LuaDelegate)
-                && m.GetParameters().Select(p => p.ParameterType).SequenceEqual(types))
+            if (m.ReturnType == invoke.ReturnType && m.GetParameters().Select(p => p.ParameterType).SequenceEqual(types))
                 return Delegate.CreateDelegate(t, new LuaDelegate(func, self), m);
         }
         throw new LuaException("no Lua delegate for " + t.FullName);

@@ -1,17 +1,8 @@
-// Stand-in for the tolua runtime's Lua_Debug, the lua_Debug record that the LuaHook delegate (src/LuaInterface/LuaHook.cs) receives.
-using System;
-
+// Stand-in for the tolua runtime's Lua_Debug, the record that the LuaHook delegate (src/LuaInterface/LuaHook.cs)
+// receives. No hook is ever set here, so nothing fills it and it carries no fields.
 namespace LuaInterface
 {
     public struct Lua_Debug
     {
-        public int eventcode;
-        public IntPtr name;
-        public IntPtr namewhat;
-        public IntPtr what;
-        public IntPtr source;
-        public int currentline;
-        public int linedefined;
-        public int lastlinedefined;
     }
 }

@@ -170,10 +170,7 @@ namespace LuaInterface
 
         public static void Push(IntPtr L, Enum e)
         {
-            if (e == null)
-                LuaDLL.lua_pushstring(L, null);
-            else
-                LuaDLL.lua_pushinteger(L, Convert.ToInt64(e));
+            LuaDLL.lua_pushinteger(L, Convert.ToInt64(e));
         }
 
         public static void Push(IntPtr L, UnityEngine.Color c)

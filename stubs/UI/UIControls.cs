@@ -25,54 +25,17 @@ public class UISlider : MonoBehaviour
             EventDelegate.Execute(onChange);
         }
     }
-
-    void OnDragEnd()
-    {
-        if (onDragFinished != null) onDragFinished();
-    }
 }
 
 public class UIInput : MonoBehaviour
 {
     public List<EventDelegate> onChange = new List<EventDelegate>();
     public List<EventDelegate> onSubmit = new List<EventDelegate>();
-    string mValue = "";
-
-    // the text typed; a change runs onChange
-    public string value
-    {
-        get { return mValue; }
-        set
-        {
-            if (value == mValue) return;
-            mValue = value;
-            EventDelegate.Execute(onChange);
-        }
-    }
-
-    // the text is sent (the return key): runs onSubmit
-    public void Submit()
-    {
-        EventDelegate.Execute(onSubmit);
-    }
 }
 
 public class UIPopupList : MonoBehaviour
 {
     public List<EventDelegate> onChange = new List<EventDelegate>();
-    string mValue = "";
-
-    // the chosen item; a change runs onChange
-    public string value
-    {
-        get { return mValue; }
-        set
-        {
-            if (value == mValue) return;
-            mValue = value;
-            EventDelegate.Execute(onChange);
-        }
-    }
 }
 
 // Children of the grid's object, in sibling order.

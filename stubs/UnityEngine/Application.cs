@@ -5,8 +5,8 @@ using System;
 
 namespace UnityEngine
 {
-    public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13 }
-    public enum NetworkReachability { NotReachable = 0, ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork = 2 }
+    public enum RuntimePlatform { OSXEditor = 0, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13 }
+    public enum NetworkReachability { ReachableViaLocalAreaNetwork = 2 }
     public enum LogType { Error = 0, Assert = 1, Warning = 2, Log = 3, Exception = 4 }
 
     public static class Application
@@ -24,7 +24,7 @@ namespace UnityEngine
         public static bool isMobilePlatform { get { return false; } }
         public static bool isEditor { get { return false; } }
         public static bool isPlaying { get { return true; } }
-        public static string unityVersion { get { return "5.3.4f1"; } }
+        public static string unityVersion { get { return "engine stand-in"; } }
         public static int targetFrameRate = -1;
         // The console player has no view of the network; it answers with a wired connection.
         public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
@@ -61,7 +61,7 @@ namespace UnityEngine
 
         static void Emit(LogType type, string condition, string stackTrace)
         {
-            (type == LogType.Log || type == LogType.Warning ? Console.Out : Console.Error).WriteLine(
+            (type == LogType.Log ? Console.Out : Console.Error).WriteLine(
                 (type == LogType.Log ? "" : "[" + type + "] ") + condition + (type == LogType.Exception ? "\n" + stackTrace : ""));
             Application.LogCallback main = Application.s_logCallback, threaded = Application.s_logCallbackThreaded;
             try

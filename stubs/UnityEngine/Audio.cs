@@ -1,5 +1,5 @@
 // Stands in for the engine's audio: AudioClip keeps real float samples (the WAV helper encodes them);
-// AudioSource plays nothing here, it only keeps its settings and a playing flag.
+// AudioSource plays nothing here (there is no sound device); it only keeps its settings.
 using System;
 
 namespace UnityEngine
@@ -41,13 +41,11 @@ namespace UnityEngine
         public AudioClip clip;
         public float volume = 1f;
         public bool loop, mute, playOnAwake = true;
-        bool m_playing;
 
-        public bool isPlaying { get { return m_playing; } }
-        public void Play() { m_playing = clip != null; }
-        public void Play(ulong delay) { Play(); }
-        public void Stop() { m_playing = false; }
-        public void Pause() { m_playing = false; }
+        public void Play() { }
+        public void Play(ulong delay) { }
+        public void Stop() { }
+        public void Pause() { }
         public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
     }
 }

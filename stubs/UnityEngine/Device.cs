@@ -15,7 +15,6 @@ namespace UnityEngine
         public static int Range(int min, int max) { return max <= min ? min : s_random.Next(min, max); }
         public static float Range(float min, float max) { return min + (float)s_random.NextDouble() * (max - min); }
         public static float RandomRange(float min, float max) { return Range(min, max); }
-        public static int RandomRange(int min, int max) { return Range(min, max); }
     }
 
     public static class Network

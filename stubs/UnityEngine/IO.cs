@@ -1,8 +1,8 @@
-// Stands in for the engine's loading and storage: WWW (file:// read from disk, http:// over
-// System.Net.Http, done in the background), WWWForm, PlayerPrefs (kept in a file under
-// persistentDataPath), Resources (files under dataPath/Resources), and asset bundles, which here are
-// plain files: a text asset is the file's content; a prefab, texture, sound or font asked from a
-// bundle is a blank placeholder named as asked.
+// Stands in for the engine's loading and storage: WWW (file:// or a plain path read from disk,
+// http:// over System.Net.Http, done in the background), WWWForm, PlayerPrefs (kept in a file under
+// persistentDataPath), Resources (files under dataPath/Resources; a prefab there is a plain-text list
+// of its components), and asset bundles, which here are plain files: a text asset is the file's
+// content; a prefab, texture, sound or font asked from a bundle is a blank placeholder named as asked.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -50,10 +50,22 @@ namespace UnityEngine
 
         public Object mainAsset { get { return Load(name); } }
 
-        // Asked without a type, the file's first bytes say what it holds (a WAV sound, a PNG/JPEG
-        // picture, a TrueType/OpenType font); anything else is a prefab.
+        // Asked without a type, a bundle listing its assets as "<name> <Type>" lines gives the one named:
+        // a prefab holding that component, or a blank of that engine type. Otherwise the file's first
+        // bytes say what it holds (a WAV sound, a PNG/JPEG picture, a TrueType/OpenType font); anything
+        // else is a prefab.
         public Object Load(string name)
         {
+            foreach (string line in TextAsset.Decode(m_data).Split('\n'))
+            {
+                string[] p = line.Split(new[] { ' ', '\t', '\r' }, StringSplitOptions.RemoveEmptyEntries);
+                if (p.Length != 2 || p[0] != name) continue;
+                Type component = Resources.FindType(p[1]);
+                if (component == null) return Placeholder(name, Type.GetType("UnityEngine." + p[1]));
+                GameObject go = GameObject.CreateAsset(name);
+                go.AddComponent(component);
+                return go;
+            }
             return Load(name, Sniff(m_data));
         }
         public Object Load(string name, Type type)
@@ -98,8 +110,7 @@ namespace UnityEngine
         public static Object Load(string path) { return Load(path, null); }
 
         // A text file gives a TextAsset; any other file is a prefab: an object named as asked, not in
-        // the scene. A prefab file here is plain text, one component type name a line (may be none);
-        // those components are put on the object.
+        // the scene, built from the file (see Prefab).
         public static Object Load(string path, Type systemTypeInstance)
         {
             string dir = Path.Combine(Application.dataPath, "Resources", Path.GetDirectoryName(path) ?? "");
@@ -111,22 +122,58 @@ namespace UnityEngine
             bool isText = Array.IndexOf(s_textExtensions, Path.GetExtension(file).ToLowerInvariant()) >= 0;
             if (systemTypeInstance == typeof(TextAsset) || (systemTypeInstance == null && isText))
                 return new TextAsset(Path.GetFileName(path), File.ReadAllBytes(file));
-            Object asset = AssetBundle.Placeholder(Path.GetFileName(path), systemTypeInstance ?? typeof(GameObject));
-            GameObject go = asset as GameObject;
-            if (go != null)
-                foreach (string line in File.ReadAllLines(file))
+            if (systemTypeInstance != null && systemTypeInstance != typeof(GameObject))
+                return AssetBundle.Placeholder(Path.GetFileName(path), systemTypeInstance);
+            return Prefab(Path.GetFileName(path), File.ReadAllLines(file));
+        }
+
+        // A prefab file here is plain text, a line per component: "[child/path:]Type field=child/path ...".
+        // The component goes on the object at that path below the prefab (made as needed); each field
+        // is set to the object at its path, or to that object's component of the field's type.
+        // Blank lines and lines starting with '#' are skipped; an empty file gives a blank object.
+        static GameObject Prefab(string name, string[] lines)
+        {
+            GameObject root = GameObject.CreateAsset(name);
+            List<KeyValuePair<Component, string>> fields = new List<KeyValuePair<Component, string>>();
+            foreach (string line in lines)
+            {
+                string[] parts = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                if (parts.Length == 0 || parts[0].StartsWith("#")) continue;
+                int c = parts[0].LastIndexOf(':');
+                Type type = FindType(parts[0].Substring(c + 1));
+                if (type == null) { Debug.LogError("Resources.Load: no component type " + parts[0] + " in prefab " + name); continue; }
+                Component comp = Child(root, c < 0 ? "" : parts[0].Substring(0, c)).AddComponent(type);
+                for (int i = 1; i < parts.Length; i++) fields.Add(new KeyValuePair<Component, string>(comp, parts[i]));
+            }
+            foreach (KeyValuePair<Component, string> kv in fields)
+            {
+                int eq = kv.Value.IndexOf('=');
+                System.Reflection.FieldInfo f = kv.Key.GetType().GetField(kv.Value.Substring(0, eq));
+                GameObject target = Child(root, kv.Value.Substring(eq + 1));
+                f.SetValue(kv.Key, f.FieldType == typeof(GameObject) ? (object)target : target.GetComponent(f.FieldType));
+            }
+            return root;
+        }
+
+        static GameObject Child(GameObject root, string path)
+        {
+            Transform t = root.transform;
+            foreach (string part in path.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                Transform next = t.Find(part);
+                if (next == null)
                 {
-                    Type t = FindType(line.Trim());
-                    if (t != null) go.AddComponent(t);
-                    else if (line.Trim().Length > 0) Debug.LogError("Resources.Load: no component type " + line.Trim() + " for " + path);
+                    next = GameObject.CreateAsset(part).transform;
+                    next.SetParent(t, false);
                 }
-            return asset;
+                t = next;
+            }
+            return t.gameObject;
         }
 
         // a component type of this program (the game and these stand-ins build into one assembly)
-        static Type FindType(string name)
+        internal static Type FindType(string name)
         {
-            if (name.Length == 0) return null;
             foreach (Type t in typeof(Resources).Assembly.GetTypes())
                 if ((t.FullName == name || t.Name == name) && typeof(Component).IsAssignableFrom(t)) return t;
             return null;

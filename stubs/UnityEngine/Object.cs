@@ -32,7 +32,10 @@ namespace UnityEngine
         public static void DontDestroyOnLoad(Object target)
         {
             GameObject go = target is Component ? ((Component)target).gameObject : target as GameObject;
-            if (go != null) go.transform.root.gameObject.m_keepOnLoad = true;
+            if (go == null) return;
+            Transform root = go.transform;
+            while (root.m_parent != null) root = root.m_parent;
+            root.gameObject.m_keepOnLoad = true;
         }
 
         internal virtual void DestroyNow() { m_destroyed = true; }
@@ -180,19 +183,20 @@ namespace UnityEngine
         public void SetActive(bool value)
         {
             if (m_activeSelf == value) return;
-            List<GameObject> before = new List<GameObject>();
-            Collect(this, before, false);
+            // the objects whose state changes: those active in the hierarchy once active, or before
+            List<GameObject> changed = new List<GameObject>();
+            if (value) m_activeSelf = true;
+            Collect(this, changed, false);
             m_activeSelf = value;
             if (value)
             {
-                foreach (GameObject go in before)
-                    if (go.activeInHierarchy)
-                        foreach (Component c in go.m_components.ToArray())
-                            if (c is MonoBehaviour) FrameDriver.Activate((MonoBehaviour)c);
+                foreach (GameObject go in changed)
+                    foreach (Component c in go.m_components.ToArray())
+                        if (c is MonoBehaviour) FrameDriver.Activate((MonoBehaviour)c);
             }
             else
             {
-                foreach (GameObject go in before)
+                foreach (GameObject go in changed)
                     foreach (Component c in go.m_components.ToArray())
                     {
                         MonoBehaviour mb = c as MonoBehaviour;

@@ -1,11 +1,11 @@
-// Stands in for the engine's rendering: nothing is drawn here. Textures keep their size and bytes;
-// fonts, materials, renderers, cameras, animations and render settings keep the values set on them.
-// Camera works out viewport points with plain projection maths.
+// Stands in for the engine's rendering: nothing is drawn or animated here. Textures keep their size;
+// fonts, materials, renderers, cameras and render settings keep the values set on them. Camera works
+// out viewport points with plain projection maths; AnimationCurve evaluates its keys.
 using System;
 
 namespace UnityEngine
 {
-    public enum TextureFormat { Alpha8 = 1, ARGB32 = 5, RGB24 = 3, RGBA32 = 4, DXT1 = 10, DXT5 = 12 }
+    public enum TextureFormat { DXT5 = 12 }
 
     public class Texture : Object
     {
@@ -16,16 +16,13 @@ namespace UnityEngine
 
     public sealed class Texture2D : Texture
     {
-        byte[] m_image;
-
         public Texture2D(int width, int height) { m_width = width; m_height = height; }
         public Texture2D(int width, int height, TextureFormat format, bool mipmap) : this(width, height) { }
 
-        // Keeps the file's bytes; the size is read from a PNG header, as that is what is stored.
+        // Takes the picture's size from a PNG header (the pixels are not kept: nothing is drawn).
         public bool LoadImage(byte[] data)
         {
             if (data == null || data.Length == 0) return false;
-            m_image = data;
             if (data.Length >= 24 && data[0] == 0x89 && data[1] == 0x50 && data[2] == 0x4E && data[3] == 0x47)
             {
                 m_width = (data[16] << 24) | (data[17] << 16) | (data[18] << 8) | data[19];
@@ -37,7 +34,6 @@ namespace UnityEngine
 
     public sealed class Font : Object
     {
-        public Font() { }
         public Font(string name) { this.name = name; }
         public void RequestCharactersInTexture(string characters) { }
     }
@@ -50,7 +46,6 @@ namespace UnityEngine
 
     public class Renderer : Component
     {
-        public bool enabled = true;
         public Material sharedMaterial;
         public int sortingOrder;
     }
@@ -63,10 +58,6 @@ namespace UnityEngine
 
     public sealed class Camera : Behaviour
     {
-        public bool orthographic;
-        public float orthographicSize = 5f;
-        public float fieldOfView = 60f;
-
         // The enabled camera tagged "MainCamera" on an active object.
         public static Camera main
         {
@@ -82,22 +73,20 @@ namespace UnityEngine
             }
         }
 
-        // (0,0) bottom left to (1,1) top right; z is the distance in front of the camera.
+        // (0,0) bottom left to (1,1) top right; z is the distance in front of the camera. The camera is
+        // the engine's default one: a perspective view with a 60 degree vertical field.
         public Vector3 WorldToViewportPoint(Vector3 position)
         {
             Vector3 l = Quaternion.Inverse(transform.rotation) * (position - transform.position);
             float aspect = (float)Screen.width / Screen.height;
-            float h = orthographic ? orthographicSize : l.z * (float)Math.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);
+            float h = l.z * (float)Math.Tan(30f * Mathf.Deg2Rad);
             return new Vector3(l.x / (2f * h * aspect) + 0.5f, l.y / (2f * h) + 0.5f, l.z);
         }
     }
 
     public sealed class Animation : Behaviour
     {
-        string m_playing;
-        public bool Play(string animation) { m_playing = animation; return true; }
-        public void Stop() { m_playing = null; }
-        public bool isPlaying { get { return m_playing != null; } }
+        public bool Play(string animation) { return true; }
     }
 
     public struct Keyframe
@@ -106,7 +95,8 @@ namespace UnityEngine
         public Keyframe(float time, float value) { this.time = time; this.value = value; }
     }
 
-    // Evaluates by straight lines between the keys.
+    // Evaluates between neighbouring keys by the Hermite curve with the flat tangents that
+    // Keyframe(time, value) gives: s = (t - t0) / (t1 - t0), value = v0 + (v1 - v0) * (3s² - 2s³).
     public class AnimationCurve
     {
         public Keyframe[] keys;
@@ -119,7 +109,9 @@ namespace UnityEngine
                 if (t <= keys[i].time)
                 {
                     Keyframe a = keys[i - 1], b = keys[i];
-                    return b.time == a.time ? b.value : a.value + (b.value - a.value) * (t - a.time) / (b.time - a.time);
+                    if (b.time == a.time) return b.value;
+                    float s = (t - a.time) / (b.time - a.time);
+                    return a.value + (b.value - a.value) * s * s * (3f - 2f * s);
                 }
             return keys[keys.Length - 1].value;
         }

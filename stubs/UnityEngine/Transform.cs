@@ -16,7 +16,6 @@ namespace UnityEngine
         internal Transform() { }
 
         public Transform parent { get { return m_parent; } set { SetParent(value); } }
-        public Transform root { get { Transform t = this; while (t.m_parent != null) t = t.m_parent; return t; } }
         public int childCount { get { return m_children.Count; } }
         public Transform GetChild(int index) { return m_children[index]; }
         public IEnumerator GetEnumerator() { return m_children.ToArray().GetEnumerator(); }

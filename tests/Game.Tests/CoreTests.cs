@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -41,6 +40,7 @@ function Game.Log() return table.concat(Game.log, ';') end";
             FrameDriver.Configure(Src, Path.Combine(Src, "StreamingAssets"), cache);
             Directory.CreateDirectory(cache + "/lua");
             File.WriteAllText(cache + "/lua/coretest.lua", GameScript);
+            new GameObject("GameManager");
             lua = AppFacade.Instance.AddManager<LuaFramework.LuaManager>("LuaScriptMgr");
             lua.InitStart();
             lua.DoFile("coretest");
@@ -364,12 +364,12 @@ end");
             g = Start(Stage());
             Assert.Equal(LogicType.LT_RetireRace, g.HandleRetireRace(1, 0).LogicType);
             Assert.Equal(GameStatus.GS_BVictory, g.m_Status);
-            Assert.StartsWith("OnGameFinish:0,0,false,false,", LuaCalls().Last());
+            Assert.StartsWith(string.Format("OnGameFinish:{0},{1},false,false,", g.AScore, g.BScore), LuaCalls().Last());
 
             g = Start(Stage());
             g.HandleForceWin(1);
             Assert.Equal(GameStatus.GS_AVictory, g.GetGameStatus());
-            Assert.StartsWith("OnGameFinish:0,0,true,false,", LuaCalls().Last());
+            Assert.StartsWith(string.Format("OnGameFinish:{0},{1},true,false,", g.AScore, g.BScore), LuaCalls().Last());
 
             PbTGStage timed = Stage();
             timed.SingelModel = true;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using ActClient;
 using LuaFramework;
 using UnityEngine;
@@ -75,6 +76,22 @@ namespace Game.Tests
             EventCenter.SendEvent((EEvent)2);
 
             Assert.Equal(new[] { "a1x", "b1", "a1y" }, got);
+        }
+
+        [Fact]
+        public void ShowLogKeepsMessagesOnlyWhileOpen()
+        {
+            ShowLog.Init();
+            ShowLog log = ShowLog.GetInstance();
+            log.ClearLog();
+            log.Log("a");
+            log.CloseLog();
+            log.Log("b");
+            log.OpenLog();
+            log.Log("c");
+            object content = typeof(ShowLog).GetField("content", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(log);
+            ShowLog.SelfDestroy();
+            Assert.Equal("\na\nc", content);
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using Core.Objects;
 using LuaFramework;
 using LuaInterface;
 using UnityEngine;
@@ -8,10 +9,20 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Lua chunks run through LuaManager as GameManager runs them: scripts under Util.BundleCachePath + "lua/".
+    // Lua chunks run through LuaManager as GameManager runs them: scripts under Util.BundleCachePath + "lua/",
+    // the board game's items made from the shipped elementConfig table.
     [Collection("Engine")]
     public class LuaTests : IDisposable
     {
+        // a 9x9 board of the stage's default blocks, five colours, made through the bindings
+        const string NewGame = @"
+            local stage = Core.Objects.TG_Stage.Create()
+            stage.Step = 25
+            stage.Name = '第一关'
+            stage:ChangeBlocksLengh(9)
+            for c = 1, 5 do stage:AddColorNumElement(c) end
+            local game = Core.Objects.TG_GameCenter.CreateGame(stage, 1001, 1002, 7, 1)";
+
         readonly string root = Path.Combine(Path.GetTempPath(), "lua_" + Guid.NewGuid().ToString("N"));
         readonly LuaManager lua;
 
@@ -20,8 +31,10 @@ namespace Game.Tests
             Reset();
             FrameDriver.Configure(root, Path.Combine(root, "StreamingAssets"), Path.Combine(root, "cache"));
             string src = FindSrc();
+            TG_Entry.ParseEntry(Path.Combine(src, "StreamingAssets", "luaframework", "Android", "elementConfig.unity3d"), "elementConfigs", "elementConfig");
             foreach (string f in Directory.GetFiles(Path.Combine(src, "StreamingAssets", "lua"), "*.lua", SearchOption.AllDirectories))
                 Script(Path.GetRelativePath(Path.Combine(src, "StreamingAssets", "lua"), f).Replace(".lua", ""), File.ReadAllText(f));
+            new GameObject("GameManager");
             lua = AppFacade.Instance.AddManager<LuaManager>("LuaScriptMgr");
             lua.InitStart();
         }
@@ -55,7 +68,7 @@ namespace Game.Tests
 
         object[] Run(string code)
         {
-            Script("Test/Chunk", "Chunk = {}\nfunction Chunk.Run(...)\n" + code + "\nend");
+            Script("Test/Chunk", "Chunk = {}\nfunction Chunk.Run()\n" + code + "\nend");
             lua.DoFile("Test/Chunk");
             return lua.CallFunction("Chunk.Run");
         }
@@ -63,14 +76,10 @@ namespace Game.Tests
         [Fact]
         public void LuaCreatesStageAndGameThroughBindings()
         {
-            object[] r = Run(@"
-                local stage = Core.Objects.TG_Stage.Create()
-                stage.Step = 25
-                stage.Name = '第一关'
-                local game = Core.Objects.TG_GameCenter.CreateGame(stage, 1001, 1002, 7, 1)
-                return stage.Step, stage.Name, game.AplayerId, game.BplayerId, game.RandomSeed, game:IsARound(), game.RowNum * game.ColNum");
+            object[] r = Run(NewGame + @"
+                return stage.Step, stage.Name, stage:GetColorNumElementNum(), game.AplayerId, game.BplayerId, game.RowNum * game.ColNum, game:GetGameStatus()");
 
-            Assert.Equal(new object[] { 25, "第一关", 1001, 1002, 7, true, 81 }, r);
+            Assert.Equal(new object[] { 25, "第一关", 5, 1001, 1002, 81, (int)Msg.GameStatus.GS_PARPER }, r);
         }
 
         [Fact]
@@ -130,6 +139,18 @@ namespace Game.Tests
             LuaException e = Assert.Throws<LuaException>(() => lua.CallFunction("Fail.Now"));
             Assert.Contains("invalid arguments to method: Core.Objects.TG_Stage.Create", e.Message);
             Assert.Equal(new object[] { "alive" }, lua.CallFunction("Fail.After"));
+        }
+
+        // An effect item made with an enum argument (the overload TypeChecker picks) is a TG_Item to Lua: its base
+        // class's bound members answer, and a C# object read twice is the same Lua value.
+        [Fact]
+        public void EffectItemReachesItemMembersAndObjectsKeepIdentity()
+        {
+            object[] r = Run(NewGame + @"
+                local effect = Core.Objects.TG_ItemEffect.Create(game, 1, 3)
+                return effect:GetEffectType(), effect:IsItemEffect(), effect:GetColorType(), game.logger == game.logger");
+
+            Assert.Equal(new object[] { (int)Msg.EffectType.ET_Hor, true, 3, true }, r);
         }
     }
 }

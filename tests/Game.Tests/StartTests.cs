@@ -55,6 +55,8 @@ namespace Game.Tests
 
         static void Copy(string from, string to)
         {
+            foreach (string d in Directory.GetDirectories(from, "*", SearchOption.AllDirectories))
+                Directory.CreateDirectory(Path.Combine(to, Path.GetRelativePath(from, d)));
             foreach (string f in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
             {
                 string t = Path.Combine(to, Path.GetRelativePath(from, f));
@@ -130,20 +132,22 @@ namespace Game.Tests
             File.WriteAllLines(Path.Combine(server, "files.txt"), list);
             SetVersion(server, Version(streaming) + 1);
 
-            Run(() => UILoading.Instance.UpdateTips.activeSelf);
+            // the size offered is that of the changed file alone
+            long size = new FileInfo(Path.Combine(server, changed)).Length;
+            Run(() => UILoading.Instance.UpdateTipsContent.text.Length > 0);
             Assert.True(UILoading.Instance.UpdateTips.activeSelf);
+            Assert.Contains(size <= 1024 ? "1KB" : (size / 1024f).ToString("f1") + "KB", UILoading.Instance.UpdateTipsContent.text);
             UIEventListener.Get(UILoading.Instance.ConfirmUpdateBtn).onClick(UILoading.Instance.ConfirmUpdateBtn);
-            Run(() => Probe.Initialized);
+            // config.txt is written last
+            Run(() => Version(cache) == Version(server));
 
-            Assert.True(Probe.Initialized);
             Assert.Equal(File.ReadAllText(Path.Combine(server, changed)), File.ReadAllText(Path.Combine(cache, changed)));
-            Assert.Equal(Version(server), Version(cache));
             Assert.Equal(File.ReadAllText(Path.Combine(server, "files.txt")), File.ReadAllText(Path.Combine(cache, "files.txt")));
 
             // no server: the update fails and offers the retry
             Reset();
             SetBundleUrl(streaming, new Uri(Path.Combine(root, "none") + "/").AbsoluteUri);
-            Run(() => UILoading.Instance.UpdateFailTips.activeSelf, 600);
+            Run(() => UIEventListener.Get(UILoading.Instance.ReDownloadBtn).onClick != null, 600);
             Assert.True(UILoading.Instance.UpdateFailTips.activeSelf);
             Assert.NotNull(UIEventListener.Get(UILoading.Instance.ReDownloadBtn).onClick);
         }

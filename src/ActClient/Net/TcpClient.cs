@@ -47,10 +47,10 @@ namespace ActClient.Net
 				IPEndPoint endp = new IPEndPoint(ips[0], port);
 
 				socket.NoDelay = true;
-				socket.BeginConnect(endp, new AsyncCallback(onSocketConnected), null);
-				
+				// 先置状态: 回调可能在BeginConnect返回前就已置为ESTABLISHED
 				state = TCP_CLIENT_STATE.CONNECTING;
 				codec.Reset();
+				socket.BeginConnect(endp, new AsyncCallback(onSocketConnected), null);
 			
 			}
 			catch (Exception e)
@@ -231,7 +231,7 @@ namespace ActClient.Net
 			}
 			catch (Exception)
 			{
-				errorCallback("远程服务器无响应");
+				errorCallback?.Invoke("远程服务器无响应");
 			}
 		}
 
@@ -255,7 +255,7 @@ namespace ActClient.Net
 			}
 			catch (Exception e)
 			{
-				errorCallback(string.Format("error occurs in onSocketDataReceived. message={0}", e.Message));
+				errorCallback?.Invoke(string.Format("error occurs in onSocketDataReceived. message={0}", e.Message));
 			}
 		}
 
@@ -268,7 +268,7 @@ namespace ActClient.Net
 			}
 			catch (Exception)
 			{
-				errorCallback("onSocketDataSent");
+				errorCallback?.Invoke("onSocketDataSent");
 			}
 		}
 

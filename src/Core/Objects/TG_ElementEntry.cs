@@ -78,7 +78,7 @@ namespace Core.Objects {
 			entry.itemType = Convert.ToInt32(em.GetAttributeEx("itemType", "-1"));
 			entry.effectType = Convert.ToInt32(em.GetAttributeEx("effectType", "-1"));
 			entry.extendType = Convert.ToInt32(em.GetAttributeEx("extendType", "-1"));
-			entry.nextId = Convert.ToInt32(em.GetAttributeEx("nextID", "-1"));
+			entry.nextId = Convert.ToInt32(em.GetAttributeEx("nextId", "-1"));
 			entry.extendParam = Convert.ToInt32(em.GetAttributeEx("extendParam", "-1"));
 			entry.canAddMark = Convert.ToInt32(em.GetAttributeEx("canAddMark", "0")) == 1;
 			entry.canFallDown = Convert.ToInt32(em.GetAttributeEx("canFallDown", "0")) == 1;
