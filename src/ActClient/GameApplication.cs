@@ -405,6 +405,7 @@ namespace ActClient
         public void Connect(string host, short port)
         {
             ACTDebug.Log("Connect. host=" + host + "port=" + port);
+            _isSelfClose = false;
             tcpClient.Connect(host, port);
         }
 

@@ -12,12 +12,7 @@ namespace LuaFramework {
         }
 
         public ByteBuffer(byte[] data) {
-            stream = data != null ? new MemoryStream(data) : new MemoryStream();
-        }
-
-        public void Close() {
-            stream.Close();
-            stream = null;
+            stream = new MemoryStream(data);
         }
 
         public byte[] ToBytes() {

@@ -11,7 +11,6 @@ using UnityEngine;
 namespace LuaFramework {
     public class ThreadManager : Manager {
         private Thread thread;
-        private Action<NotiData> func;
         private readonly object m_lockObj = new object();
         private Queue<KeyValuePair<ThreadEvent, Action<NotiData>>> events = new Queue<KeyValuePair<ThreadEvent, Action<NotiData>>>();
         private Queue<KeyValuePair<NotiData, Action<NotiData>>> results = new Queue<KeyValuePair<NotiData, Action<NotiData>>>();
@@ -40,11 +39,10 @@ namespace LuaFramework {
                     }
                     e = events.Dequeue();
                 }
-                func = e.Value;
                 try {
                     switch (e.Key.Key) {
                         case NotiConst.UPDATE_DOWNLOAD:     //下载文件
-                            OnDownloadFile(e.Key.evParams);
+                            OnDownloadFile(e.Key.evParams, e.Value);
                             break;
                     }
                 } catch (Exception ex) {
@@ -56,19 +54,14 @@ namespace LuaFramework {
         /// <summary>
         /// 下载文件
         /// </summary>
-        void OnDownloadFile(List<object> evParams) {
+        void OnDownloadFile(List<object> evParams, Action<NotiData> func) {
             string url = evParams[0].ToString();
             string file = evParams[1].ToString();
             using (WebClient client = new WebClient()) {
                 client.DownloadFile(new Uri(url), file);
             }
-            OnSyncEvent(new NotiData(NotiConst.UPDATE_DOWNLOAD, file));
-        }
-
-        void OnSyncEvent(NotiData data) {
-            if (func == null) return;
             lock (m_lockObj) {
-                results.Enqueue(new KeyValuePair<NotiData, Action<NotiData>>(data, func));
+                results.Enqueue(new KeyValuePair<NotiData, Action<NotiData>>(new NotiData(NotiConst.UPDATE_DOWNLOAD, file), func));
             }
         }
 

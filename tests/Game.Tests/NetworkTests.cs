@@ -171,6 +171,11 @@ function Call(i) return table.unpack(Got[i], 1, Got[i].n) end";
                 Assert.Equal(new[] { "error", "connected", "close", "connected" }, events);
             }
             finally { listener.Stop(); }
+
+            // after closing ourselves (back to the login), a refused port still reports the error
+            app.Connect("127.0.0.1", port);
+            RunUntil(() => events.Count > 4);
+            Assert.Equal(new[] { "error", "connected", "close", "connected", "error" }, events);
         }
 
         // user.txt keeps each chosen server once; the server list request reads it back, and a recorded

@@ -368,11 +368,12 @@ function Rec.List(...) return {...} end";
             AppFacade.Instance.AddManager<NetworkManager>("NetworkManager");
             ResourceManager res = AppFacade.Instance.AddManager<ResourceManager>("ResourceManager");
             DownLoadAllStoryFile pages = AppFacade.Instance.AddManager<DownLoadAllStoryFile>("DownLoadAllStoryFile");
+            UpFile up = AppFacade.Instance.AddManager<UpFile>("UpFile");
             ActClient.GameApplication net = ActClient.GameApplication.Instance;
             bool connected = false;
             net.Init();
             net.onConnected = () => connected = true;
-            net.Connect("127.0.0.1", (short)server.TcpPort);
+            net.Connect(up.GetIp(), short.Parse(up.GetPort()));
             RunUntil(() => { net.Update(); return connected; });
             try
             {
