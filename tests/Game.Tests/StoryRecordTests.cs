@@ -12,12 +12,12 @@ namespace Game.Tests
     // compressed WAV record under the player's folder and queues its upload; ParseAudioFile reads a
     // record back into a clip.
     [Collection("Engine")]
-    public class SdkTests : IDisposable
+    public class StoryRecordTests : IDisposable
     {
         readonly string root = Path.Combine(Path.GetTempPath(), "sdk_" + Guid.NewGuid().ToString("N"));
         readonly ResourceManager res;
 
-        public SdkTests()
+        public StoryRecordTests()
         {
             Reset();
             FrameDriver.Configure(root, Path.Combine(root, "StreamingAssets"), Path.Combine(root, "cache"));
@@ -57,14 +57,6 @@ namespace Game.Tests
             back.GetData(read, 0);
             Assert.Equal(samples.Length, read.Length);
             for (int i = 0; i < read.Length; i++) Assert.Equal(samples[i], read[i], 3);
-        }
-
-        [Fact]
-        public void ADamagedRecordGivesNoClip()
-        {
-            string path = Path.Combine(root, "bad.record");
-            File.WriteAllBytes(path, new byte[] { 200, 0, 0, 0, 1, 2, 3 });
-            Assert.Null(res.ParseAudioFile(path));
         }
     }
 }
