@@ -16,7 +16,7 @@ public class Controller : IController {
             command.Execute(note);
             return;
         }
-        foreach (var de in new List<KeyValuePair<IView, List<string>>>(m_viewCmdMap)) {
+        foreach (var de in m_viewCmdMap) {
             if (de.Value.Contains(note.Name)) {
                 de.Key.OnMessage(note);
             }

@@ -25,7 +25,6 @@ public class Facade {
     }
 
     protected virtual void InitFramework() {
-        if (m_controller != null) return;
         m_controller = new Controller();
     }
 

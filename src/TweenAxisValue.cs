@@ -1,11 +1,11 @@
 /*
- * Tweens one axis of the local position (Direction picks X, Y or Z) from one value to another,
- * leaving the other two axes as they are.
+ * Tweens one axis of the local position (Direction picks X or Y) from one value to another,
+ * leaving the other axes as they are.
  */
 using UnityEngine;
 
 public class TweenAxisValue : UITweener {
-    public enum Axis { X, Y, Z }
+    public enum Axis { X, Y }
 
     public Axis Direction = Axis.X;
     public float from;
@@ -15,8 +15,7 @@ public class TweenAxisValue : UITweener {
         Vector3 pos = transform.localPosition;
         float value = from + (to - from) * factor;
         if (Direction == Axis.X) pos.x = value;
-        else if (Direction == Axis.Y) pos.y = value;
-        else pos.z = value;
+        else pos.y = value;
         transform.localPosition = pos;
     }
 }

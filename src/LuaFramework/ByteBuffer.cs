@@ -14,9 +14,5 @@ namespace LuaFramework {
         public ByteBuffer(byte[] data) {
             stream = new MemoryStream(data);
         }
-
-        public byte[] ToBytes() {
-            return stream.ToArray();
-        }
     }
 }

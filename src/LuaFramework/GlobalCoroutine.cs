@@ -30,9 +30,7 @@ namespace LuaFramework {
 
         IEnumerator DelayRun(float delay, Action action) {
             yield return new WaitForSeconds(delay);
-            if (action != null) {
-                action();
-            }
+            action();
         }
     }
 }

@@ -1,22 +1,13 @@
 /*
- * Put on each screen that PanelManager opens: OnInit keeps the bundle the screen came from, which
- * is unloaded when the screen is destroyed.
+ * Put on each screen that PanelManager opens. OnInit is given the bundle and text the screen came
+ * from; PanelManager passes neither, so there is nothing to keep.
  */
 using UnityEngine;
 
 namespace LuaFramework {
     public class LuaBehaviour : View {
-        private AssetBundle bundle;
 
         public void OnInit(AssetBundle bundle, string text) {
-            this.bundle = bundle;
-        }
-
-        protected void OnDestroy() {
-            if (bundle != null) {
-                bundle.Unload(true);
-                bundle = null;
-            }
         }
     }
 }

@@ -43,9 +43,7 @@ namespace LuaFramework {
         }
 
         public void LuaGC() {
-            if (lua != null) {
-                lua.LuaGC();
-            }
+            lua.LuaGC();
         }
 
         public void Close() {

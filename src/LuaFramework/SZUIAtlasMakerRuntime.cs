@@ -17,7 +17,6 @@ namespace LuaFramework {
         }
 
         public static void AddOrUpdate(UIAtlas atlas, Texture2D[] textures) {
-            if (atlas == null || textures == null) return;
             List<UISpriteData> sprites = atlas.spriteList;
             for (int i = 0; i < textures.Length; i++) {
                 sprites.RemoveAll(s => s.name == textures[i].name);

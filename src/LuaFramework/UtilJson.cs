@@ -9,7 +9,6 @@ using UnityEngine;
 namespace LuaFramework {
     public class UtilJson {
         public static void LoadSpriteData(UIAtlas atlas, TextAsset asset) {
-            if (atlas == null || asset == null) return;
             JsonData frames = JsonMapper.ToObject(asset.text)["frames"];
             List<UISpriteData> list = new List<UISpriteData>();
             foreach (string key in frames.Keys) {

@@ -6,11 +6,11 @@ using System.Text.RegularExpressions;
 namespace LuaFramework {
     public class Validator {
         public static bool IsMobilePhoneNumber(string input) {
-            return !string.IsNullOrEmpty(input) && Regex.IsMatch(input, @"^1[3-9]\d{9}$");
+            return Regex.IsMatch(input, @"^1[3-9]\d{9}$");
         }
 
         public static bool IsEmail(string input) {
-            return !string.IsNullOrEmpty(input) && Regex.IsMatch(input, @"^[\w.+-]+@[A-Za-z0-9-]+(\.[A-Za-z0-9-]+)+$");
+            return Regex.IsMatch(input, @"^[\w.+-]+@[A-Za-z0-9-]+(\.[A-Za-z0-9-]+)+$");
         }
     }
 }

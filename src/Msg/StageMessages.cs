@@ -849,32 +849,6 @@ namespace Msg
     [global::ProtoBuf.ProtoContract(Name = @"PbTGStoryInfo")]
     public partial class PbTGStoryInfo
     {
-        [global::ProtoBuf.ProtoMember(1, Name = @"Id")]
-        public string Id { get; set; }
-
-        [global::ProtoBuf.ProtoMember(2, Name = @"Name")]
-        public string Name { get; set; }
-
-        [global::ProtoBuf.ProtoMember(3, Name = @"StoryType")]
-        public int StoryType { get; set; }
-
-        [global::ProtoBuf.ProtoMember(4, Name = @"TextureUrl")]
-        public string TextureUrl { get; set; }
-
-        [global::ProtoBuf.ProtoMember(5, Name = @"SubmitTick")]
-        public long SubmitTick { get; set; }
-
-        [global::ProtoBuf.ProtoMember(6, Name = @"Author")]
-        public PbPlayer Author { get; set; }
-
-        [global::ProtoBuf.ProtoMember(7, Name = @"StoryIntro")]
-        public string StoryIntro { get; set; }
-
-        [global::ProtoBuf.ProtoMember(8, Name = @"Praise")]
-        public int Praise { get; set; }
-
-        [global::ProtoBuf.ProtoMember(9, Name = @"Negative")]
-        public int Negative { get; set; }
     }
 
     [global::ProtoBuf.ProtoContract(Name = @"NcSubmitStory")]

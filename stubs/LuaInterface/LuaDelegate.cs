@@ -46,6 +46,21 @@ namespace LuaInterface
         {
             Call(sender, e);
         }
+
+        public void OnClippingMoved(UIPanel panel)
+        {
+            Call(panel);
+        }
+
+        public void BoolDelegate(UnityEngine.GameObject go, bool state)
+        {
+            Call(go, state);
+        }
+
+        public void VectorDelegate(UnityEngine.GameObject go, UnityEngine.Vector2 delta)
+        {
+            Call(go, delta);
+        }
     }
 }
 

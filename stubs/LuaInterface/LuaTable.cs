@@ -36,13 +36,6 @@ namespace LuaInterface
                 lua.RawGetInteger(-1, index);
                 return Take(lua);
             }
-            set
-            {
-                Lua lua = Push();
-                ToLua.PushAny(state.L, value);
-                lua.RawSetInteger(-2, index);
-                lua.Pop(1);
-            }
         }
 
         public int Length

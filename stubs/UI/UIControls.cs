@@ -124,7 +124,7 @@ public class SpringPanel : MonoBehaviour
 // total movement; subclasses override the three steps.
 public class UIDragDropItem : MonoBehaviour
 {
-    public enum Restriction { None, Horizontal, Vertical, PressAndHold }
+    public enum Restriction { None, Vertical }
 
     public class Touch
     {

@@ -65,7 +65,7 @@ public abstract class UITweener : MonoBehaviour
 
     void Sample(float factor, bool isFinished)
     {
-        OnUpdate(animationCurve != null ? animationCurve.Evaluate(factor) : factor, isFinished);
+        OnUpdate(animationCurve.Evaluate(factor), isFinished);
     }
 
     // Plays from the current factor towards the end.

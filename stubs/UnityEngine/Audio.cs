@@ -19,7 +19,6 @@ namespace UnityEngine
         public int samples { get { return m_data.Length / m_channels; } }
         public int channels { get { return m_channels; } }
         public int frequency { get { return m_frequency; } }
-        public float length { get { return (float)samples / m_frequency; } }
 
         // data is interleaved by channel; offsetSamples counts sample frames.
         public bool GetData(float[] data, int offsetSamples)

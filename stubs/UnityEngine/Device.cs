@@ -65,21 +65,19 @@ namespace UnityEngine
     public static class Microphone
     {
         static readonly Dictionary<string, float> s_recording = new Dictionary<string, float>();
-        static readonly Dictionary<string, bool> s_loop = new Dictionary<string, bool>();
 
         public static string[] devices { get { return new[] { "Microphone" }; } }
 
         public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency)
         {
-            s_recording[deviceName ?? ""] = Time.time + lengthSec;
-            s_loop[deviceName ?? ""] = loop;
+            s_recording[deviceName ?? ""] = loop ? float.MaxValue : Time.time + lengthSec;
             return AudioClip.Create("Microphone", lengthSec * frequency, 1, frequency, false);
         }
         // Not looping, the recording ends by itself after its length.
         public static bool IsRecording(string deviceName)
         {
             float end;
-            return s_recording.TryGetValue(deviceName ?? "", out end) && (s_loop[deviceName ?? ""] || Time.time < end);
+            return s_recording.TryGetValue(deviceName ?? "", out end) && Time.time < end;
         }
         public static void End(string deviceName) { s_recording.Remove(deviceName ?? ""); }
         // No samples ever arrive.

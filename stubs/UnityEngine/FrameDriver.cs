@@ -114,12 +114,6 @@ namespace UnityEngine
             if (LoadLevel != null) LoadLevel(index);
         }
 
-        // Sends OnApplicationFocus(focus) to every live behaviour, as the engine does when the window gains/loses focus.
-        public static void SetFocus(bool focus)
-        {
-            foreach (MonoBehaviour mb in s_behaviours.ToArray()) if (Runs(mb)) Send(mb, "OnApplicationFocus", focus);
-        }
-
         // The engine's shutdown: OnApplicationQuit to every behaviour, then every object is destroyed.
         public static void Quit()
         {

@@ -16,7 +16,7 @@ namespace UnityEngine
         public Color textColor = new Color(0, 0, 0, 1);
     }
 
-    public enum TextClipping { Overflow = 0, Clip = 1 }
+    public enum TextClipping { Clip = 1 }
 
     public class GUIStyle
     {

@@ -26,7 +26,6 @@ namespace UnityEngine
     {
         readonly byte[] m_bytes;
         internal TextAsset(string name, byte[] bytes) { this.name = name; m_bytes = bytes; }
-        public byte[] bytes { get { return m_bytes; } }
         public string text { get { return Decode(m_bytes); } }
         public override string ToString() { return text; }
 
@@ -117,7 +116,7 @@ namespace UnityEngine
             if (!Directory.Exists(dir)) return null;
             string file = null;
             foreach (string f in Directory.GetFiles(dir))
-                if (Path.GetFileNameWithoutExtension(f) == Path.GetFileName(path) && !f.EndsWith(".meta")) { file = f; break; }
+                if (Path.GetFileNameWithoutExtension(f) == Path.GetFileName(path)) { file = f; break; }
             if (file == null) return null;
             bool isText = Array.IndexOf(s_textExtensions, Path.GetExtension(file).ToLowerInvariant()) >= 0;
             if (systemTypeInstance == typeof(TextAsset) || (systemTypeInstance == null && isText))
@@ -221,7 +220,6 @@ namespace UnityEngine
         public static void SetInt(string key, int value) { Set(key, value.ToString()); }
         public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue) { string v; return Values.TryGetValue(key, out v) ? v : defaultValue; }
-        public static int GetInt(string key) { return GetInt(key, 0); }
         public static int GetInt(string key, int defaultValue) { string v; int i; return Values.TryGetValue(key, out v) && int.TryParse(v, out i) ? i : defaultValue; }
     }
 
@@ -319,8 +317,7 @@ namespace UnityEngine
                 else
                 {
                     ByteArrayContent content = new ByteArrayContent(postData);
-                    if (headers != null && headers.ContainsKey("Content-Type"))
-                        content.Headers.TryAddWithoutValidation("Content-Type", headers["Content-Type"]);
+                    content.Headers.TryAddWithoutValidation("Content-Type", headers["Content-Type"]);
                     resp = await s_http.PostAsync(m_url, content);
                 }
                 m_bytes = await resp.Content.ReadAsByteArrayAsync();

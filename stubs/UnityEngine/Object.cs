@@ -52,13 +52,6 @@ namespace UnityEngine
             o.name = original.name + "(Clone)";
             return o;
         }
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-        {
-            Object o = Instantiate(original);
-            Transform t = o is GameObject ? ((GameObject)o).transform : (o is Component ? ((Component)o).transform : null);
-            if (t != null) { t.position = position; t.rotation = rotation; }
-            return o;
-        }
 
         // the first one on an object active in the hierarchy
         public static Object FindObjectOfType(Type type)
@@ -92,14 +85,9 @@ namespace UnityEngine
         public GameObject gameObject { get { return m_gameObject; } }
         public Transform transform { get { return m_gameObject != null ? m_gameObject.transform : null; } }
         public override string name { get { return m_gameObject != null ? m_gameObject.name : base.name; } set { if (m_gameObject != null) m_gameObject.name = value; else base.name = value; } }
-        public string tag { get { return m_gameObject.tag; } set { m_gameObject.tag = value; } }
         public Renderer renderer { get { return GetComponent<Renderer>(); } }
 
         public T GetComponent<T>() { return m_gameObject.GetComponent<T>(); }
-        public Component GetComponent(Type type) { return m_gameObject.GetComponent(type); }
-        public T[] GetComponents<T>() { return m_gameObject.GetComponents<T>(); }
-        public T[] GetComponentsInChildren<T>() { return m_gameObject.GetComponentsInChildren<T>(false); }
-        public T[] GetComponentsInChildren<T>(bool includeInactive) { return m_gameObject.GetComponentsInChildren<T>(includeInactive); }
 
         internal override void DestroyNow()
         {
@@ -135,7 +123,6 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(IEnumerator routine) { return FrameDriver.StartCoroutine(this, routine); }
 
-        public void Invoke(string methodName, float time) { FrameDriver.AddInvoke(this, methodName, time, -1f); }
         public void InvokeRepeating(string methodName, float time, float repeatRate) { FrameDriver.AddInvoke(this, methodName, time, repeatRate); }
         public void CancelInvoke(string methodName) { m_invokes.RemoveAll(i => i.Method == methodName); }
         public bool IsInvoking(string methodName) { return m_invokes.Exists(i => i.Method == methodName); }
@@ -218,7 +205,6 @@ namespace UnityEngine
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
         public Component AddComponent(Type componentType)
         {
-            if (componentType == typeof(Transform)) return m_transform;
             Component c = (Component)Activator.CreateInstance(componentType, true);
             c.m_gameObject = this;
             m_components.Add(c);

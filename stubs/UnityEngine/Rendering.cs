@@ -117,7 +117,7 @@ namespace UnityEngine
         }
     }
 
-    public enum FogMode { Linear = 1, Exponential = 2, ExponentialSquared = 3 }
+    public enum FogMode { ExponentialSquared = 3 }
 
     public static class RenderSettings
     {

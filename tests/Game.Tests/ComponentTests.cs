@@ -125,7 +125,7 @@ function LevelPlayPanel.GetScaleBounceTemplate() return Rec.objs.GetScaleBounceT
             string file = Util.BundleCachePath + "logInfo.txt";
             Util.OpenLogWrite();
             ILog core = new NLog.CLog();
-            core.Info("core {0}", 1);
+            core.Warn("core {0}", 1);
             Debug.LogError("engine failed");
             Debug.Log("plain engine log");
             Util.RefreshLogWrite();

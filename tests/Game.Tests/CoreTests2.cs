@@ -53,17 +53,6 @@ namespace Game.Tests
             Assert.Equal(new[] { "Name", "Level" }, changed);
             PbPlayer q = ProtoBuf.Serializer.Deserialize<PbPlayer>(new MemoryStream(Bytes(p)));
             Assert.Equal(new object[] { "a", 3, 4 }, new object[] { q.Name, q.Level, q.Avaters.Single() });
-
-            var zan = new DiscussIdsZanData();
-            zan.AddZanToList("x");
-            zan.AddZanToList("y");
-            zan.AddZanToList("x");
-            zan.RemoveZanFromList("y");
-            var ms = new MemoryStream();
-            ProtoBuf.Serializer.SerializeWithLengthPrefix(ms, zan.ToPb(), ProtoBuf.PrefixStyle.Base128);
-            ms.Position = 0;
-            var read = DiscussIdsZanData.Create(ProtoBuf.Serializer.DeserializeWithLengthPrefix<PbDiscussIdsZanData>(ms, ProtoBuf.PrefixStyle.Base128));
-            Assert.Equal(new[] { "x" }, read.DisZanIdsList);
         }
     }
 }

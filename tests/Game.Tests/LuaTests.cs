@@ -83,20 +83,6 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void BadCallGivesLuaErrorWithCSharpMessageUnderPcall()
-        {
-            object[] r = Run(@"
-                local stage = Core.Objects.TG_Stage.Create()
-                Core.Objects.TG_Stage.Release(stage)
-                local ok, err = pcall(Core.Objects.TG_Stage.Release, stage)
-                return ok, err, Core.Objects.TG_Stage.Create().Step");
-
-            Assert.Equal(false, r[0]);
-            Assert.Contains("object is repeat release.", (string)r[1]);
-            Assert.Equal(0, r[2]);
-        }
-
-        [Fact]
         public void UtilCallMethodReachesGameAndReturnsItsResults()
         {
             lua.DoFile("Logic/Game");
@@ -108,25 +94,29 @@ namespace Game.Tests
             Assert.Null(Util.CallMethod("Game", "NoSuchFunction"));
         }
 
-        // The argument checks and overload choice of the bindings, each reported to Lua as an error it can catch.
+        // The argument checks and overload choice of the bindings, and an exception thrown in C#, each reported to
+        // Lua as an error it can catch.
         [Fact]
         public void BadArgumentsAreLuaErrors()
         {
             object[] r = Run(@"
                 local Stage, Center = Core.Objects.TG_Stage, Core.Objects.TG_GameCenter
-                local stage = Stage.Create()
+                local stage, released = Stage.Create(), Stage.Create()
+                Stage.Release(released)
                 local function err(f, ...) local ok, e = pcall(f, ...) return e end
-                return err(Stage.Create, 1, 2),
+                return err(Stage.Release, released),
+                    err(Stage.Create, 1, 2),
                     err(Center.CreateGame, stage, 'x', 2, 3, 4),
                     err(Center.CreateGame, Center.New(), 1, 2, 3, 4),
                     err(function() stage.Step = 'many' end),
                     err(function() stage.NoSuchField = 1 end)");
 
-            Assert.Equal("invalid arguments to method: Core.Objects.TG_Stage.Create", r[0]);
-            Assert.Contains("bad argument #2 (integer expected, got string)", (string)r[1]);
-            Assert.Contains("bad argument #1 (Core.Objects.TG_Stage expected, got userdata)", (string)r[2]);
-            Assert.Contains("bad argument #2 (number expected, got string)", (string)r[3]);
-            Assert.Contains("NoSuchField", (string)r[4]);
+            Assert.Contains("object is repeat release.", (string)r[0]);
+            Assert.Equal("invalid arguments to method: Core.Objects.TG_Stage.Create", r[1]);
+            Assert.Contains("bad argument #2 (integer expected, got string)", (string)r[2]);
+            Assert.Contains("bad argument #1 (Core.Objects.TG_Stage expected, got userdata)", (string)r[3]);
+            Assert.Contains("bad argument #2 (number expected, got string)", (string)r[4]);
+            Assert.Contains("NoSuchField", (string)r[5]);
         }
 
         // An error Lua does not catch reaches C# as a LuaException; the state stays usable.

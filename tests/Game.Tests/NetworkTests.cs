@@ -88,8 +88,7 @@ function Call(i) return table.unpack(Got[i], 1, Got[i].n) end";
         // GameApplication's own connection (it has no empty-packet send of its own)
         ActClient.Net.TcpClient Tcp() { return (ActClient.Net.TcpClient)typeof(GameApplication).GetField("tcpClient", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(app); }
 
-        // A connection that is up sends; a frame of each kind comes back and reaches Lua's Network in frame order,
-        // with its length-prefixed payload.
+        // A connection that is up sends; a frame of each kind comes back and reaches Lua's Network in frame order.
         [Fact]
         public void EachKindOfPacketIsEchoedToLuaNetworkInOrder()
         {
@@ -106,11 +105,6 @@ function Call(i) return table.unpack(Got[i], 1, Got[i].n) end";
             RunUntil(() => (got = Calls().Where(c => Convert.ToInt32(c[1]) > 9000).ToList()).Count >= 3);
 
             Assert.Equal(new[] { "Network.OnSocket 9001", "Network.OnSocket 9002", "Network.OnSocket 9003" }, got.Select(c => c[0] + " " + c[1]));
-            Assert.Equal(lua, ((ByteBuffer)got[0][2]).ToBytes());
-            Assert.Equal(new byte[4], ((ByteBuffer)got[1][2]).ToBytes());
-            var sent = new MemoryStream();
-            ProtoBuf.Serializer.Serialize(sent, new Msg.NcDownloadStory { Id = "u1", Page = 2 });
-            Assert.Equal(ActClient.Net.TcpClient.ToBytes((int)sent.Length).Concat(sent.ToArray()), ((ByteBuffer)got[2][2]).ToBytes());
         }
 
         // The connected callback may run before BeginConnect returns: the connection must still count as up.

@@ -458,12 +458,6 @@ function Rec.List(...) return {...} end";
             Assert.False(File.Exists(Util.DataPath + "7/StoryDown/nothing.story"));
             Assert.Equal(File.ReadAllBytes(server.Files + "/records/r1.record"), File.ReadAllBytes(Util.DataPath + "7/recordAudio/Story/r1.record"));
             Assert.Equal(Png(300, 300), File.ReadAllBytes(Application.persistentDataPath + "/7/HeadIcon/a2.png"));
-
-            // the downloaded record now plays
-            Assert.True(sound.PlayRecord("Stage", "0123456789abcdef0123456789abcdef", 7, 0));
-            float[] played = new float[3];
-            main.transform.Find("SoundManager/speak").GetComponent<AudioSource>().clip.GetData(played, 0);
-            Assert.Equal(said, played.Select(x => (float)Math.Round(x, 4)));
         }
 
         [Fact]

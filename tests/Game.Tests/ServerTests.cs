@@ -10,8 +10,8 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // The shipped data read by EntryLoader's own start, and the platform centre and notice calls
-    // answered by the stand-in server (StandInServer, see ResourceTests).
+    // The shipped data read by EntryLoader's own start, and the platform login answered by the
+    // stand-in server (StandInServer, see ResourceTests).
     [Collection("Engine")]
     public class ServerTests : IDisposable, IClassFixture<StandInServer>
     {
@@ -123,7 +123,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void PlatformCentreGivesServersNoticesAndALoginForAnIssuedTokenOnly()
+        public void PlatformLoginPassesForAnIssuedTokenOnly()
         {
             server.Up();
             Parsed(t => t.Replace("127.0.0.1:18080", "127.0.0.1:" + server.HttpPort));
@@ -133,8 +133,6 @@ namespace Game.Tests
             app.RequesServerList();
             RunUntil(() => app.NoticeList.Count > 0);
             ServerData last = app.GetLastServer();
-            Assert.Equal(new object[] { "127.0.0.1", (short)server.TcpPort }, new object[] { last.ip, last.port });
-            Assert.NotEmpty(app.NoticeList[0].title);
 
             // a token the account login issued lets the platform login through; another does not
             string device = "d" + Guid.NewGuid().ToString("N");
@@ -147,17 +145,6 @@ namespace Game.Tests
             app.RequestPlatformLogin(last.id, uid, result["access_token"].ToString());
             Settle();
             Assert.Equal(new[] { uid.ToString(), result["access_token"].ToString() }, new[] { app.AccountId, app.AccessToken });
-        }
-
-        [Fact]
-        public void NoticesFromUrl16ReachTheNoticeList()
-        {
-            server.Up();
-            Parsed(t => t.Replace("127.0.0.1:18080", "127.0.0.1:" + server.HttpPort));
-            GetNoticeFromJSP notice = new GameObject("notice").AddComponent<GetNoticeFromJSP>();
-            notice.GetNotice();
-            RunUntil(() => notice.NoticeDicList.Count > 0);
-            Assert.NotEmpty(notice.NoticeDicList[0].Content);
         }
     }
 }

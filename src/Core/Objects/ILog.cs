@@ -4,11 +4,8 @@ namespace Core.Objects
     public interface ILog
     {
         void Info(string message);
-        void Info(string message, params object[] args);
-        void Trace(string message, params object[] args);
         void Warn(string message, params object[] args);
         void Debug(string message, params object[] args);
         void Error(string message, params object[] args);
-        void Fatal(string message, params object[] args);
     }
 }
