@@ -40,7 +40,8 @@ namespace UnityEngine
 
     public static class Input
     {
-        public static Vector3 mousePosition { get { return Vector3.zero; } }
+        // there is no pointer here: the position stays where it was last put (a test moves it)
+        public static Vector3 mousePosition { get; internal set; }
     }
 
     public static class SystemInfo

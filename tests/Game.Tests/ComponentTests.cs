@@ -543,6 +543,20 @@ UpdateTips/Content:UILabel";
             drag.gameObject.SendMessage("OnDragEnd");
             Seconds(0.3f);
             Assert.Equal(Vector3.zero, drag.transform.localPosition);
+
+            // a drag to the left pages the level menu to its last page, where a further one stays
+            GameObject pager = new GameObject("pager");
+            GameObject page = Child(pager, "LItem");
+            pager.AddComponent<OnLevelManagerDrag>();
+            for (int i = 0; i < 2; i++)
+            {
+                Input.mousePosition = new Vector3(500, 0, 0);
+                pager.SendMessage("OnDragStart");
+                Input.mousePosition = new Vector3(300, 0, 0);
+                pager.SendMessage("OnDragEnd");
+                Seconds(0.2f);
+                Assert.Equal(new Vector3(-124, 0, 0), page.transform.localPosition);
+            }
         }
 
         // ---- render order ----
