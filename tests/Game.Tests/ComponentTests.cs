@@ -49,7 +49,7 @@ function LevelPlayPanel.GetScaleBounceTemplate() return Rec.objs.GetScaleBounceT
         public ComponentTests()
         {
             Reset();
-            string src = FindSrc();
+            string src = TestEngine.Src;
             FrameDriver.Configure(src, Path.Combine(src, "StreamingAssets"), cache);
             new GameObject("GameManager");   // the scene's object that carries the managers
             foreach (FieldInfo f in typeof(TG_TimeDefine).GetFields(BindingFlags.Public | BindingFlags.Static))
@@ -68,17 +68,10 @@ function LevelPlayPanel.GetScaleBounceTemplate() return Rec.objs.GetScaleBounceT
 
         static void Reset()
         {
-            FrameDriver.Reset();
-            typeof(AppFacade).GetField("_instance", Any).SetValue(null, null);
+            TestEngine.Reset();
             Util.IsShow = false;
         }
 
-        static string FindSrc()
-        {
-            for (DirectoryInfo d = new DirectoryInfo(AppContext.BaseDirectory); d != null; d = d.Parent)
-                if (File.Exists(Path.Combine(d.FullName, "src", "Game.csproj"))) return Path.Combine(d.FullName, "src");
-            throw new DirectoryNotFoundException("src");
-        }
 
         void StartLua()
         {

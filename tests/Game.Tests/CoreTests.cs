@@ -17,7 +17,6 @@ namespace Game.Tests
     [Collection("Engine")]
     public class CoreTests : IDisposable
     {
-        static readonly string Src = FindSrc();
         readonly string cache = Path.Combine(Path.GetTempPath(), "core_" + Guid.NewGuid().ToString("N"));
         readonly EntryLoader loader;
         readonly LuaFramework.LuaManager lua;
@@ -36,8 +35,8 @@ function Game.Log() return table.concat(Game.log, ';') end";
 
         public CoreTests()
         {
-            Reset();
-            FrameDriver.Configure(Src, Path.Combine(Src, "StreamingAssets"), cache);
+            TestEngine.Reset();
+            FrameDriver.Configure(TestEngine.Src, Path.Combine(TestEngine.Src, "StreamingAssets"), cache);
             Directory.CreateDirectory(cache + "/lua");
             File.WriteAllText(cache + "/lua/coretest.lua", GameScript);
             new GameObject("GameManager");
@@ -56,7 +55,7 @@ function Game.Log() return table.concat(Game.log, ';') end";
         public void Dispose()
         {
             lua.Close();
-            Reset();
+            TestEngine.Reset();
             Directory.Delete(cache, true);
         }
 
@@ -65,22 +64,11 @@ function Game.Log() return table.concat(Game.log, ';') end";
             return ((string)lua.CallFunction("Game.Log")[0]).Split(';');
         }
 
-        static void Reset()
-        {
-            FrameDriver.Reset();
-            typeof(AppFacade).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-        }
 
-        static string FindSrc()
-        {
-            for (DirectoryInfo d = new DirectoryInfo(AppContext.BaseDirectory); d != null; d = d.Parent)
-                if (File.Exists(Path.Combine(d.FullName, "src", "Game.csproj"))) return Path.Combine(d.FullName, "src");
-            throw new DirectoryNotFoundException("src");
-        }
 
         static string Table(string name)
         {
-            return Path.Combine(Src, "StreamingAssets", "luaframework", "Android", name + ".unity3d");
+            return Path.Combine(TestEngine.Src, "StreamingAssets", "luaframework", "Android", name + ".unity3d");
         }
 
         static void Feed(string name, Func<XmlNode, bool> parse)

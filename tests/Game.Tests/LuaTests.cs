@@ -28,9 +28,9 @@ namespace Game.Tests
 
         public LuaTests()
         {
-            Reset();
+            TestEngine.Reset();
             FrameDriver.Configure(root, Path.Combine(root, "StreamingAssets"), Path.Combine(root, "cache"));
-            string src = FindSrc();
+            string src = TestEngine.Src;
             TG_Entry.ParseEntry(Path.Combine(src, "StreamingAssets", "luaframework", "Android", "elementConfig.unity3d"), "elementConfigs", "elementConfig");
             foreach (string f in Directory.GetFiles(Path.Combine(src, "StreamingAssets", "lua"), "*.lua", SearchOption.AllDirectories))
                 Script(Path.GetRelativePath(Path.Combine(src, "StreamingAssets", "lua"), f).Replace(".lua", ""), File.ReadAllText(f));
@@ -42,22 +42,11 @@ namespace Game.Tests
         public void Dispose()
         {
             lua.Close();
-            Reset();
+            TestEngine.Reset();
             Directory.Delete(root, true);
         }
 
-        static void Reset()
-        {
-            FrameDriver.Reset();
-            typeof(AppFacade).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-        }
 
-        static string FindSrc()
-        {
-            for (DirectoryInfo d = new DirectoryInfo(AppContext.BaseDirectory); d != null; d = d.Parent)
-                if (File.Exists(Path.Combine(d.FullName, "src", "Game.csproj"))) return Path.Combine(d.FullName, "src");
-            throw new DirectoryNotFoundException("src");
-        }
 
         void Script(string name, string code)
         {

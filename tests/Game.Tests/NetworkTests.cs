@@ -35,8 +35,8 @@ function Call(i) return table.unpack(Got[i], 1, Got[i].n) end";
         public NetworkTests(StandInServer server)
         {
             this.server = server.Up();
-            Reset();
-            FrameDriver.Configure(ResourceTests.Src, Path.Combine(root, "sa"), Path.Combine(root, "pd"));
+            TestEngine.Reset();
+            FrameDriver.Configure(TestEngine.Src, Path.Combine(root, "sa"), Path.Combine(root, "pd"));
             Directory.CreateDirectory(Util.BundleCachePath + "lua");
             File.WriteAllText(Util.BundleCachePath + "lua/Recorder.lua", Recorder);
             new GameObject("GameManager");
@@ -47,7 +47,7 @@ function Call(i) return table.unpack(Got[i], 1, Got[i].n) end";
             // UrlConfig as shipped, its server moved to the stand-in's port
             EntryLoader urls = AppFacade.Instance.AddManager<EntryLoader>("EntryLoader");
             var doc = new System.Xml.XmlDocument();
-            doc.LoadXml(File.ReadAllText(ResourceTests.Src + "/StreamingAssets/luaframework/Android/UrlConfig.unity3d").Replace("127.0.0.1:18080", "127.0.0.1:" + server.HttpPort));
+            doc.LoadXml(File.ReadAllText(TestEngine.Src + "/StreamingAssets/luaframework/Android/UrlConfig.unity3d").Replace("127.0.0.1:18080", "127.0.0.1:" + server.HttpPort));
             foreach (System.Xml.XmlNode row in doc.DocumentElement.ChildNodes) if (row is System.Xml.XmlElement) urls.ParseUrlConfigEntry(row);
 
             app = GameApplication.Instance;
@@ -61,16 +61,11 @@ function Call(i) return table.unpack(Got[i], 1, Got[i].n) end";
         {
             app.Destroy(true);
             lua.Close();
-            Reset();
+            TestEngine.Reset();
             typeof(GameApplication).GetField("_inst", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             Directory.Delete(root, true);
         }
 
-        static void Reset()
-        {
-            FrameDriver.Reset();
-            typeof(AppFacade).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-        }
 
         // Frames (with GameApplication.Update as Main calls it) until done() holds, with real time for the sockets.
         void RunUntil(Func<bool> done, int frames = 400)

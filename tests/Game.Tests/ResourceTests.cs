@@ -25,7 +25,7 @@ namespace Game.Tests
             if (process != null) return this;
             HttpPort = FreePort();
             TcpPort = FreePort();
-            string bin = Path.Combine(Path.GetDirectoryName(ResourceTests.Src), "stubs", "Server", "bin");
+            string bin = Path.Combine(Path.GetDirectoryName(TestEngine.Src), "stubs", "Server", "bin");
             string dll = Directory.GetFiles(bin, "Server.dll", SearchOption.AllDirectories).OrderByDescending(File.GetLastWriteTimeUtc).First();
             var start = new System.Diagnostics.ProcessStartInfo("dotnet") { UseShellExecute = false, RedirectStandardOutput = true };
             foreach (string a in new[] { dll, "--http", HttpPort.ToString(), "--tcp", TcpPort.ToString(), "--files", Files }) start.ArgumentList.Add(a);
@@ -94,8 +94,8 @@ function Rec.List(...) return {...} end";
         public ResourceTests(StandInServer server)
         {
             this.server = server;
-            Reset();
-            FrameDriver.Configure(Src, Path.Combine(root, "sa"), Path.Combine(root, "data", "pd"));
+            TestEngine.Reset();
+            FrameDriver.Configure(TestEngine.Src, Path.Combine(root, "sa"), Path.Combine(root, "data", "pd"));
             Environment.SetEnvironmentVariable("OSS_LOCAL_ROOT", server.Oss);
             Directory.CreateDirectory(Util.BundleCachePath + "lua");
             File.WriteAllText(Util.BundleCachePath + "lua/Recorder.lua", Recorder);
@@ -108,26 +108,12 @@ function Rec.List(...) return {...} end";
         public void Dispose()
         {
             lua.Close();
-            Reset();
+            TestEngine.Reset();
             Environment.SetEnvironmentVariable("OSS_LOCAL_ROOT", null);
             Directory.Delete(root, true);
         }
 
-        static void Reset()
-        {
-            FrameDriver.Reset();
-            typeof(AppFacade).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-        }
 
-        internal static string Src
-        {
-            get
-            {
-                for (DirectoryInfo d = new DirectoryInfo(AppContext.BaseDirectory); d != null; d = d.Parent)
-                    if (File.Exists(Path.Combine(d.FullName, "src", "Game.csproj"))) return Path.Combine(d.FullName, "src");
-                throw new DirectoryNotFoundException("src");
-            }
-        }
 
         string[] Calls() { return ((string)lua.CallFunction("Rec.Take")[0]).Split('\n', StringSplitOptions.RemoveEmptyEntries); }
         LuaTable Cb(string tag) { return (LuaTable)lua.CallFunction("Rec.Cb", tag)[0]; }
@@ -144,7 +130,7 @@ function Rec.List(...) return {...} end";
         static void Table(Func<System.Xml.XmlNode, bool> parse, string name, Func<string, string> edit = null)
         {
             var doc = new System.Xml.XmlDocument();
-            string text = File.ReadAllText(Src + Shipped + name + ".unity3d");
+            string text = File.ReadAllText(TestEngine.Src + Shipped + name + ".unity3d");
             doc.LoadXml(edit == null ? text : edit(text));
             foreach (System.Xml.XmlNode row in doc.DocumentElement.ChildNodes) if (row is System.Xml.XmlElement) parse(row);
         }
@@ -214,7 +200,7 @@ function Rec.List(...) return {...} end";
             SoundManager sound = AppFacade.Instance.AddManager<SoundManager>("SoundManager");
             string bundles = Application.persistentDataPath + "/luaframework/Android/";
             Directory.CreateDirectory(bundles);
-            foreach (string f in Directory.GetFiles(Src + Shipped, "*_*.unity3d")) File.Copy(f, bundles + Path.GetFileName(f));
+            foreach (string f in Directory.GetFiles(TestEngine.Src + Shipped, "*_*.unity3d")) File.Copy(f, bundles + Path.GetFileName(f));
             GameObject main = new GameObject("main");
             sound.Init(main.transform);
             FrameDriver.Tick();
@@ -316,7 +302,7 @@ function Rec.List(...) return {...} end";
             Directory.CreateDirectory(cached);
             foreach (string name in new[] { "UI", "Effect", "MainMenuPanel", "Fx", "Tex" })
             {
-                byte[] bytes = name == "Tex" ? Png(64, 32) : name == "UI" || name == "Effect" ? File.ReadAllBytes(Src + Shipped + name + ".unity3d") : System.Text.Encoding.UTF8.GetBytes(name);
+                byte[] bytes = name == "Tex" ? Png(64, 32) : name == "UI" || name == "Effect" ? File.ReadAllBytes(TestEngine.Src + Shipped + name + ".unity3d") : System.Text.Encoding.UTF8.GetBytes(name);
                 File.WriteAllBytes(listed + name + ".unity3d", bytes);
                 File.WriteAllBytes(cached + name + ".unity3d", bytes);
             }

@@ -22,10 +22,10 @@ namespace Game.Tests
         public ServerTests(StandInServer server)
         {
             this.server = server;
-            Reset();
-            FrameDriver.Configure(ResourceTests.Src, ResourceTests.Src + "/StreamingAssets", root);
+            TestEngine.Reset();
+            FrameDriver.Configure(TestEngine.Src, TestEngine.Src + "/StreamingAssets", root);
             Directory.CreateDirectory(root + "/luaframework/Android");
-            foreach (string f in Directory.GetFiles(ResourceTests.Src + Tables))
+            foreach (string f in Directory.GetFiles(TestEngine.Src + Tables))
                 File.Copy(f, root + "/luaframework/Android/" + Path.GetFileName(f));
             new GameObject("GameManager");
             // the loading panel comes from Resources and hangs under the main camera
@@ -34,17 +34,12 @@ namespace Game.Tests
 
         public void Dispose()
         {
-            Reset();
+            TestEngine.Reset();
             typeof(GameApplication).GetField("_inst", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             typeof(UILoading).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             Directory.Delete(root, true);
         }
 
-        static void Reset()
-        {
-            FrameDriver.Reset();
-            typeof(AppFacade).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-        }
 
         static void RunUntil(Func<bool> done, int frames = 600)
         {
@@ -113,7 +108,7 @@ namespace Game.Tests
         [Fact]
         public void FilesListNamesEveryShippedFileWithItsMd5AndSize()
         {
-            string dir = ResourceTests.Src + "/StreamingAssets/";
+            string dir = TestEngine.Src + "/StreamingAssets/";
             string[] lines = File.ReadAllLines(dir + "files.txt");
             string[] shipped = Directory.GetFiles(dir, "*", SearchOption.AllDirectories)
                 .Select(f => Path.GetRelativePath(dir, f).Replace('\\', '/')).Where(f => f != "files.txt").OrderBy(f => f, StringComparer.Ordinal).ToArray();

@@ -22,7 +22,7 @@ namespace Game.Tests
 
         public StartTests()
         {
-            string src = FindSrc();
+            string src = TestEngine.Src;
             streaming = Path.Combine(root, "StreamingAssets");
             cache = Path.Combine(root, "cache");
             server = Path.Combine(root, "server");
@@ -41,17 +41,10 @@ namespace Game.Tests
 
         static void Reset()
         {
-            FrameDriver.Reset();
-            typeof(AppFacade).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            TestEngine.Reset();
             Probe.Initialized = false;
         }
 
-        static string FindSrc()
-        {
-            for (DirectoryInfo d = new DirectoryInfo(AppContext.BaseDirectory); d != null; d = d.Parent)
-                if (File.Exists(Path.Combine(d.FullName, "src", "Game.csproj"))) return Path.Combine(d.FullName, "src");
-            throw new DirectoryNotFoundException("src");
-        }
 
         static void Copy(string from, string to)
         {
