@@ -3,7 +3,8 @@
  * that fetches it in Awake or Start. EntryLoader and SoundManager come before GameManager, whose
  * Awake fetches them and starts the resource check; GuideManager comes before the config parse
  * reaches the guide table. The GUI camera lives at "GameManager/GUI/Camera", the effects under
- * "EffectRoot". Last it starts GameApplication, whose Update Main runs every frame.
+ * "EffectRoot", the screenshot share at "GameManager/ShareInterface" with its ShareSDK. Last it starts
+ * GameApplication, whose Update Main runs every frame.
  */
 using UnityEngine;
 using ActClient;
@@ -29,6 +30,12 @@ public class StartUpCommand : ControllerCommand {
         }
         if (GameObject.Find("EffectRoot") == null) {
             new GameObject("EffectRoot").transform.parent = gameMgr.transform;
+        }
+        if (GameObject.Find("GameManager/ShareInterface") == null) {
+            GameObject share = new GameObject("ShareInterface");
+            share.transform.parent = gameMgr.transform;
+            share.AddComponent<cn.sharesdk.unity3d.ShareSDK>();
+            share.AddComponent<ShareInterface>();
         }
 
         //-----------------初始化管理器-----------------------

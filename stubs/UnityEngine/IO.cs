@@ -129,6 +129,7 @@ namespace UnityEngine
         // A prefab file here is plain text, a line per component: "[child/path:]Type field=child/path ...".
         // The component goes on the object at that path below the prefab (made as needed); each field
         // is set to the object at its path, or to that object's component of the field's type.
+        // "child/path: inactive" (no type) makes that object start inactive.
         // Blank lines and lines starting with '#' are skipped; an empty file gives a blank object.
         static GameObject Prefab(string name, string[] lines)
         {
@@ -139,9 +140,11 @@ namespace UnityEngine
                 string[] parts = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
                 if (parts.Length == 0 || parts[0].StartsWith("#")) continue;
                 int c = parts[0].LastIndexOf(':');
+                GameObject target = Child(root, c < 0 ? "" : parts[0].Substring(0, c));
+                if (c == parts[0].Length - 1 && parts.Length == 2 && parts[1] == "inactive") { target.SetActive(false); continue; }
                 Type type = FindType(parts[0].Substring(c + 1));
                 if (type == null) { Debug.LogError("Resources.Load: no component type " + parts[0] + " in prefab " + name); continue; }
-                Component comp = Child(root, c < 0 ? "" : parts[0].Substring(0, c)).AddComponent(type);
+                Component comp = target.AddComponent(type);
                 for (int i = 1; i < parts.Length; i++) fields.Add(new KeyValuePair<Component, string>(comp, parts[i]));
             }
             foreach (KeyValuePair<Component, string> kv in fields)

@@ -23,11 +23,10 @@ namespace Game.Tests
         readonly Dictionary<FieldInfo, object> times = new Dictionary<FieldInfo, object>();
         LuaManager lua;
 
-        // The Lua side: each call of a Game / LevelPlayCtrl function is logged "Name(args)" and its arguments kept;
-        // the Get... functions hand back the objects C# put in with Rec.Put.
+        // The Lua side, after the shipped Logic/Game: each call of a Game function is logged "Name(args)" and its
+        // arguments kept.
         const string Script = @"
-Rec = { log = {}, objs = {}, args = {} }
-function Rec.Put(k, v) Rec.objs[k] = v end
+Rec = { log = {}, args = {} }
 function Rec.Log() return table.concat(Rec.log, ';') end
 function Rec.Args(k) return table.unpack(Rec.args[k]) end
 local function def(t, name)
@@ -38,13 +37,8 @@ local function def(t, name)
     Rec.args[name] = { ... }
   end
 end
-Game, LevelPlayCtrl, LevelPlayPanel = {}, {}, {}
-for _, n in ipairs({ 'SetStepIdData', 'ShowGuide', 'CloseGuide', 'SendGuideStepToServer', 'OnDrag', 'OnClick', 'OnRemoveTipsGrid', 'TimeUp', 'OnPanel' }) do def(Game, n) end
-def(LevelPlayCtrl, 'ShowBlackHoleEffect')
-for _, n in ipairs({ 'GetItemShakeParam', 'GetAbsordedDyBlackParam', 'GetCanNotSwapAniParam', 'GetBlackHoleDetonateParam' }) do
-  LevelPlayCtrl[n] = function() return Rec.objs[n] end
-end
-function LevelPlayPanel.GetScaleBounceTemplate() return Rec.objs.GetScaleBounceTemplate end";
+Game = {}
+for _, n in ipairs({ 'SetStepIdData', 'ShowGuide', 'CloseGuide', 'SendGuideStepToServer', 'OnDrag', 'OnClick', 'OnRemoveTipsGrid', 'TimeUp', 'OnPanel' }) do def(Game, n) end";
 
         public ComponentTests()
         {
@@ -75,22 +69,25 @@ function LevelPlayPanel.GetScaleBounceTemplate() return Rec.objs.GetScaleBounceT
 
         void StartLua()
         {
-            Directory.CreateDirectory(Util.BundleCachePath + "lua");
+            TestEngine.CopyLua();
             File.WriteAllText(Util.BundleCachePath + "lua/uic.lua", Script);
             lua = AppFacade.Instance.AddManager<LuaManager>("LuaScriptMgr");
             lua.InitStart();
+            lua.DoFile("Logic/Game");
             lua.DoFile("uic");
         }
 
         string LuaLog() { return (string)lua.CallFunction("Rec.Log")[0]; }
-        void Put(string key, object value) { lua.CallFunction("Rec.Put", key, value); }
 
-        // a bundle as the update leaves it in the cache: a plain file, whose prefab is a blank placeholder
+        // a bundle as the update leaves it in the cache: a plain file, the shipped one, or else one whose prefab is a
+        // blank placeholder
         void Bundle(string name)
         {
             string path = string.Format("{0}/luaframework/{1}/{2}.unity3d", Application.persistentDataPath, Util.GetCurPlatform(), name);
+            string shipped = Path.Combine(TestEngine.Src, "StreamingAssets", "luaframework", "Android", name + ".unity3d");
             Directory.CreateDirectory(Path.GetDirectoryName(path));
-            File.WriteAllText(path, "prefab " + name);
+            if (File.Exists(shipped)) File.Copy(shipped, path);
+            else File.WriteAllText(path, "prefab " + name);
         }
 
         static GameObject Child(GameObject parent, string name)
@@ -203,30 +200,21 @@ function LevelPlayPanel.GetScaleBounceTemplate() return Rec.objs.GetScaleBounceT
 
         // ---- loading panel ----
 
-        // LoadingPanel as a prefab in the stand-in's Resources form: "[child/path:]Type field=child/path ..."
-        const string LoadingPanel = @"UILoading Progress=Slider LoadingInfo=Info UpdateProgressLb=Percent UpdateTips=UpdateTips UpdateTipsContent=UpdateTips/Content ConfirmUpdateBtn=UpdateTips/Confirm UpdateFailTips=UpdateFailTips ReDownloadBtn=UpdateFailTips/Retry
-Slider:UISlider
-Info:UILabel
-Percent:UILabel
-UpdateTips/Content:UILabel";
-
         [Fact]
         public void LoadingPanelShowsProgressPromptsForTheDownloadAndRetryAndDestroysItself()
         {
-            string data = Path.Combine(cache, "data");
-            Directory.CreateDirectory(Path.Combine(data, "Resources"));
-            File.WriteAllText(Path.Combine(data, "Resources", "LoadingPanel"), LoadingPanel);
-            FrameDriver.Configure(data, Path.Combine(data, "StreamingAssets"), cache);
             Transform camera = MainCamera();
             List<string> clicks = new List<string>();
 
             UILoading ui = UILoading.Instance;
             Assert.Same(camera, ui.transform.parent);
+            Assert.False(ui.UpdateTips.activeSelf || ui.UpdateFailTips.activeSelf);
             ui.SetProgress(0.456f);
             ui.ShowDownloadPorgress(524288, 2097152);
             Assert.Equal("46%", ui.UpdateProgressLb.text);
             Assert.Equal("0.5MB/2.0MB", ui.LoadingInfo.text);
             UILoading.Instance.ShowDownloadTips(1536, go => clicks.Add("download:" + go.name));
+            Assert.True(ui.UpdateTips.activeSelf);
             Assert.Contains("1.5KB", ui.UpdateTipsContent.text);
             ui.ConfirmUpdateBtn.SendMessage("OnClick");
             UILoading.Instance.HideDownloadTips();
@@ -234,7 +222,7 @@ UpdateTips/Content:UILabel";
             UILoading.Instance.UpdateFailed(go => clicks.Add("retry:" + go.name));
             Assert.True(ui.UpdateFailTips.activeSelf);
             ui.ReDownloadBtn.SendMessage("OnClick");
-            Assert.Equal(new[] { "download:Confirm", "retry:Retry" }, clicks);
+            Assert.Equal(new[] { "download:ConfirmBtn", "retry:ReDownloadBtn" }, clicks);
 
             GameObject panel = ui.gameObject;
             UILoading.Instance.SelfDestroy();
@@ -326,15 +314,15 @@ UpdateTips/Content:UILabel";
             EffectManager effects = AppFacade.Instance.AddManager<EffectManager>("EffectManager");
             effects.Init();
             TG_TimeDefine.BirdFlyTime = 0.5f;
-            Bundle("Bird");
-            GameObject prefab = res.LoadEffectBundle("Bird");
-            // the effect prefab carries its EffectObject and the flight tweens it points at
-            EffectObject fx = prefab.AddComponent<EffectObject>();
+            Bundle("Effect");
+            GameObject prefab = res.LoadEffectBundle("Effect");
+            // the shipped effect prefab carries its EffectObject; the flight tweens it points at are added here
+            EffectObject fx = prefab.GetComponent<EffectObject>();
             fx.tweenPos = prefab.AddComponent<TweenPosition>();
             fx.tweenRotation = prefab.AddComponent<TweenRotation>();
             fx.tweenPos.enabled = fx.tweenRotation.enabled = false;
 
-            EffectObject e = effects.PlayEffect("Bird", new Vector3(1, 2, 0));
+            EffectObject e = effects.PlayEffect("Effect", new Vector3(1, 2, 0));
             Assert.Equal(100, e.effectId);
             Assert.Equal(new Vector3(1, 2, 0), e.transform.position);
             Assert.Same(root, e.transform.parent);
@@ -348,8 +336,8 @@ UpdateTips/Content:UILabel";
             Assert.False(e.gameObject.activeSelf);
             Assert.Equal(e.to, e.transform.localPosition);
 
-            Assert.Same(e, effects.PlayEffect("Bird", Vector3.zero));
-            EffectObject second = effects.PlayEffect("Bird", Vector3.zero);
+            Assert.Same(e, effects.PlayEffect("Effect", Vector3.zero));
+            EffectObject second = effects.PlayEffect("Effect", Vector3.zero);
             Assert.Equal(101, second.effectId);
             effects.DestroyEffect(second.effectId);
             effects.ClearEffectCache();
@@ -386,13 +374,6 @@ UpdateTips/Content:UILabel";
             TG_TimeDefine.FreeFallAcceleration = 5000f;
         }
 
-        static GameObject Template(params Type[] components)
-        {
-            GameObject go = new GameObject("template");
-            foreach (Type t in components) ((Behaviour)go.AddComponent(t)).enabled = false;
-            return go;
-        }
-
         [Fact]
         public void ItemDropsAlongItsPathHidesAndShows()
         {
@@ -421,21 +402,16 @@ UpdateTips/Content:UILabel";
         }
 
         [Fact]
-        public void ItemShakesIsRefusedASwapAndBouncesWithTheLuaTemplates()
+        public void ItemShakesIsRefusedASwapAndBouncesWithTheShippedTemplates()
         {
             StartLua();
             BlackHoleTimes();
             TG_ItemAnimator a = Item();
-            TweenPosition shake = Template(typeof(TweenPosition)).GetComponent<TweenPosition>();
-            shake.duration = 0.2f;
-            Put("GetItemShakeParam", shake);
-            Put("GetCanNotSwapAniParam", Template(typeof(TweenPosition), typeof(TweenScale)));
-            GameObject bounce = Template(typeof(TweenScale));
-            bounce.GetComponent<TweenScale>().from = Vector3.one * 1.3f;
-            Put("GetScaleBounceTemplate", bounce);
 
             a.Shake(new Vector3(0, 10, 0), Vector3.zero, 0.1f);
             Seconds(0.5f);
+            Assert.NotNull(a.GetComponent<TweenPosition>());
+            Seconds(0.8f);
             Assert.Equal(new Vector3(0, -2, 0), a.transform.localPosition);
             Assert.Null(a.GetComponent<TweenPosition>());
 
@@ -449,25 +425,23 @@ UpdateTips/Content:UILabel";
 
             a.ScaleBounce(0f);
             Seconds(0.1f);
-            Assert.NotEqual(Vector3.one, a.transform.localScale);
+            Assert.NotNull(a.GetComponent<TweenScale>());
             Seconds(0.3f);
             Assert.Equal(Vector3.one, a.transform.localScale);
             Assert.Null(a.GetComponent<TweenScale>());
         }
 
         [Fact]
-        public void ItemIsAbsorbedByTheBlackHoleAndTheBlackHoleDetonates()
+        public void ItemIsAbsorbedByTheBlackHoleAndTheBlackHoleDetonatesWithTheShippedTemplates()
         {
             StartLua();
             BlackHoleTimes();
             TG_ItemAnimator a = Item();
-            GameObject absorb = Template(typeof(NcCurveAnimation), typeof(TweenScale));
-            absorb.GetComponent<NcCurveAnimation>().AddCurveInfo(new NcCurveAnimation.NcInfoCurve());
-            Put("GetAbsordedDyBlackParam", absorb);
-            Put("GetBlackHoleDetonateParam", Template(typeof(TweenRotation), typeof(TweenScale)));
 
             a.BeAbsorbedByBlackHole(0.3f, 3, 2, 0.1f);
-            Seconds(0.6f);
+            Seconds(0.2f);
+            Assert.NotNull(a.GetComponent<TweenScale>());
+            Seconds(0.4f);
             Assert.Equal(new Vector3(330, -220, 0), a.transform.localPosition);
             Assert.Equal(Vector3.one, a.transform.localScale);
             Assert.Null(a.GetComponent<TweenScale>());

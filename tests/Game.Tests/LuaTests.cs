@@ -32,8 +32,7 @@ namespace Game.Tests
             FrameDriver.Configure(root, Path.Combine(root, "StreamingAssets"), Path.Combine(root, "cache"));
             string src = TestEngine.Src;
             TG_Entry.ParseEntry(Path.Combine(src, "StreamingAssets", "luaframework", "Android", "elementConfig.unity3d"), "elementConfigs", "elementConfig");
-            foreach (string f in Directory.GetFiles(Path.Combine(src, "StreamingAssets", "lua"), "*.lua", SearchOption.AllDirectories))
-                Script(Path.GetRelativePath(Path.Combine(src, "StreamingAssets", "lua"), f).Replace(".lua", ""), File.ReadAllText(f));
+            TestEngine.CopyLua();
             new GameObject("GameManager");
             lua = AppFacade.Instance.AddManager<LuaManager>("LuaScriptMgr");
             lua.InitStart();

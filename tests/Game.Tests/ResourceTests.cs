@@ -271,21 +271,6 @@ function Rec.List(...) return {...} end";
             target.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, new object[] { value });
         }
 
-        [Fact]
-        public void ScreenshotShareGoesThroughShareSdkAndItsResultIsHandled()
-        {
-            var log = new System.Collections.Generic.List<string>();
-            Application.RegisterLogCallback((text, stack, type) => log.Add(text));
-            GameObject go = new GameObject("Share");
-            go.AddComponent<cn.sharesdk.unity3d.ShareSDK>();
-            ShareInterface share = go.AddComponent<ShareInterface>();
-            FrameDriver.Tick();
-
-            Assert.Same(share, ShareInterface.Instance);
-            share.ShareImage();
-            Assert.Contains("fail! throwable stack = ; error msg = no share platform on this machine", log);
-        }
-
         // A PNG's signature and header: enough for its size to be read.
         static byte[] Png(int w, int h)
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -100,6 +101,11 @@ namespace Game.Tests
             foreach (string name in new[] { "EntryLoader", "SoundManager", "ResourceManager", "EffectManager", "LuaScriptMgr", "NetworkManager", "GameManager" })
                 Assert.NotNull(AppFacade.Instance.GetManager<Component>(name));
             FrameDriver.Run(5);
+            // the start made the screenshot share: Lua's Util.ShareSDK() reaches ShareSDK and the share result handler
+            List<string> log = new List<string>();
+            Application.RegisterLogCallback((text, stack, type) => log.Add(text));
+            AppFacade.Instance.GetManager<LuaManager>("LuaScriptMgr").CallFunction("LuaFramework.Util.ShareSDK");
+            Assert.Contains(log, l => l.StartsWith("fail! throwable stack = "));
 
             // second start: the cache is already there, so it is not extracted again
             DateTime stamp = new DateTime(2000, 1, 1);
@@ -111,7 +117,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void UpdateFetchesOnlyChangedFilesAfterConfirmAndFailsOnAMissingServer()
+        public void UpdateFetchesOnlyChangedFilesAfterConfirm()
         {
             // the server has a newer version in which one listed file changed; the unchanged ones
             // are not on the server, so fetching any of them would fail the update
@@ -136,13 +142,25 @@ namespace Game.Tests
 
             Assert.Equal(File.ReadAllText(Path.Combine(server, changed)), File.ReadAllText(Path.Combine(cache, changed)));
             Assert.Equal(File.ReadAllText(Path.Combine(server, "files.txt")), File.ReadAllText(Path.Combine(cache, "files.txt")));
+        }
 
-            // no server: the update fails and offers the retry
-            Reset();
-            SetBundleUrl(streaming, new Uri(Path.Combine(root, "none") + "/").AbsoluteUri);
+        [Fact]
+        public void WithTheServerDownOnlyTheFailurePromptShowsAndOneRetryOnceItIsUpStartsTheGame()
+        {
+            string none = Path.Combine(root, "none");
+            SetBundleUrl(streaming, new Uri(none + "/").AbsoluteUri);
             Run(() => UIEventListener.Get(UILoading.Instance.ReDownloadBtn).onClick != null, 600);
             Assert.True(UILoading.Instance.UpdateFailTips.activeSelf);
-            Assert.NotNull(UIEventListener.Get(UILoading.Instance.ReDownloadBtn).onClick);
+            Assert.False(UILoading.Instance.UpdateTips.activeSelf);
+            Assert.False(Probe.Initialized);
+
+            Copy(streaming, none);
+            List<string> log = new List<string>();
+            Application.RegisterLogCallback((text, stack, type) => log.Add(text));
+            UILoading.Instance.ReDownloadBtn.SendMessage("OnClick");
+            Run(() => Probe.Initialized);
+            FrameDriver.Run(60);
+            Assert.Single(log, l => l == "Game.OnInitOK");
         }
     }
 }

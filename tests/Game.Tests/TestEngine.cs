@@ -17,6 +17,18 @@ namespace Game.Tests
             typeof(AppFacade).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
 
+        // the shipped Lua scripts, copied where the start leaves them
+        internal static void CopyLua()
+        {
+            string from = Path.Combine(Src, "StreamingAssets", "lua");
+            foreach (string f in Directory.GetFiles(from, "*.lua", SearchOption.AllDirectories))
+            {
+                string to = Path.Combine(LuaFramework.Util.BundleCachePath + "lua", Path.GetRelativePath(from, f));
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(f, to, true);
+            }
+        }
+
         static string FindSrc()
         {
             for (DirectoryInfo d = new DirectoryInfo(AppContext.BaseDirectory); d != null; d = d.Parent)

@@ -3,6 +3,10 @@
 -- with what it got.
 Game = {}
 
+--关卡界面的动画模板
+require 'Logic/LevelPlayCtrl'
+require 'Logic/LevelPlayPanel'
+
 local function log(name, ...)
     local args = {}
     for i = 1, select('#', ...) do
