@@ -2502,7 +2502,7 @@ namespace LuaFramework {
         /// </summary>
         public static void CountDownToCallBack(float time)
         {
-
+            DoSomethingDelay(time, CallBack);
         }
 
         private static void CallBack()

@@ -83,6 +83,21 @@ namespace Game.Tests
             Assert.Null(Util.CallMethod("Game", "NoSuchFunction"));
         }
 
+        // Util.CountDownToCallBack(t) from Lua calls Game.RefreshShowNotice once, t seconds later.
+        [Fact]
+        public void CountDownCallsRefreshShowNoticeOnceAfterItsTime()
+        {
+            lua.DoFile("Logic/Game");
+            Run("Notices = 0\nfunction Game.RefreshShowNotice() Notices = Notices + 1 end\nLuaFramework.Util.CountDownToCallBack(0.5)");
+
+            FrameDriver.Run(4, 0.1f);
+            Assert.Equal(new object[] { 0 }, Run("return Notices"));
+            FrameDriver.Run(2, 0.1f);
+            Assert.Equal(new object[] { 1 }, Run("return Notices"));
+            FrameDriver.Run(20, 0.1f);
+            Assert.Equal(new object[] { 1 }, Run("return Notices"));
+        }
+
         // The argument checks and overload choice of the bindings, and an exception thrown in C#, each reported to
         // Lua as an error it can catch.
         [Fact]
