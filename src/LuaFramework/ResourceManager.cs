@@ -917,12 +917,22 @@ namespace LuaFramework {
         }
 
         public Core.Objects.TG_Stage ReadLevelFromBinary(string name) {
-
-            return null;
+            try {
+                using (FileStream stream = File.OpenRead(Application.streamingAssetsPath + "/Export/" + name + ".stage")) {
+                    return Core.Objects.TG_Stage.Create(ProtoBuf.Serializer.DeserializeWithLengthPrefix<Msg.PbTGStage>(stream, PrefixStyle.Base128));
+                }
+            }
+            catch (Exception ex) {
+                ACTDebug.Log(ex.ToString());
+                return null;
+            }
         }
 
         public string[] ReadLevelList() {
-            string[] files = new string[0];
+            string[] files = Directory.GetFiles(Application.streamingAssetsPath + "/Export/", "*.stage");
+            for (int i = 0; i < files.Length; i++) {
+                files[i] = Path.GetFileNameWithoutExtension(files[i]);
+            }
             return files;
         }
 

@@ -177,11 +177,14 @@ function Rec.List(...) return {...} end";
             Assert.Equal(zan.DisZanIdsList, res.ReadZanDataFromBinary(2, "7").DisZanIdsList);
             Assert.True(File.Exists(Util.DataPath + "7/Zan/Discuss.zan"));
 
-            // a stage exported by the editor and shipped as a ladder stage loads back the same
+            // a stage exported by the editor is listed and reads back the same, and shipped as a ladder stage loads back the same
             TG_Stage stage = story.TheStageInThisStory[0];
             Directory.CreateDirectory(Application.streamingAssetsPath + "/Export");
             Directory.CreateDirectory(Application.streamingAssetsPath + "/LadderStage");
             res.SaveLeveToBinary(stage);
+            Assert.Equal(new[] { "关卡" }, res.ReadLevelList());
+            Assert.Equal(Pb(TG_Stage.Create(stage.ToPb()).ToPb()), Pb(res.ReadLevelFromBinary("关卡").ToPb()));
+            Assert.Null(res.ReadLevelFromBinary("none"));
             File.Copy(Application.streamingAssetsPath + "/Export/关卡.stage", Application.streamingAssetsPath + "/LadderStage/3");
             TG_Stage loaded = TG_Stage.Create();
             res.FromFile(loaded, "3", 2);

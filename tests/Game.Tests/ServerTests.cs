@@ -111,7 +111,7 @@ namespace Game.Tests
             string dir = TestEngine.Src + "/StreamingAssets/";
             string[] lines = File.ReadAllLines(dir + "files.txt");
             string[] shipped = Directory.GetFiles(dir, "*", SearchOption.AllDirectories)
-                .Select(f => Path.GetRelativePath(dir, f).Replace('\\', '/')).Where(f => f != "files.txt").OrderBy(f => f, StringComparer.Ordinal).ToArray();
+                .Select(f => Path.GetRelativePath(dir, f).Replace('\\', '/')).Where(f => f != "files.txt" && !f.EndsWith(".stage")).OrderBy(f => f, StringComparer.Ordinal).ToArray();
             Assert.Equal(shipped, lines.Select(l => l.Split('|')[0]));
             foreach (string[] l in lines.Select(l => l.Split('|')))
                 Assert.Equal(new[] { Util.md5file(dir + l[0]), new FileInfo(dir + l[0]).Length.ToString() }, new[] { l[1], l[2] });
