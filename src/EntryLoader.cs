@@ -2336,6 +2336,14 @@ public class EntryLoader : Manager
 
     public string GetAvaterDefaultWear(int sex, int type)
     {
+        foreach (KeyValuePair<int,AvaterConfigEntry> item in _avaterConfigDic)
+        {
+            if (item.Value.avaterSex == sex &&
+                item.Value.avaterType == type)
+            {
+                return item.Value.avaterDefaultWear;
+            }
+        }
         return null;
     }
 

@@ -84,6 +84,7 @@ namespace Game.Tests
             Assert.DoesNotContain(ids, id => loader.GetUrl(id) == string.Empty);
             Assert.All(ids.Where(id => id < 200 && id != 89), id => Assert.StartsWith("http://127.0.0.1:18080/", loader.GetUrl(id)));
             Assert.Equal(new[] { "127.0.0.1", "18123" }, new[] { loader.GetUrl(201), loader.GetUrl(202) });
+            Assert.Equal(new[] { "1", null, null }, new[] { loader.GetAvaterDefaultWear(1, 1), loader.GetAvaterDefaultWear(2, 1), loader.GetAvaterDefaultWear(1, 2) });
             Assert.Equal("127.0.0.1", loader.GetOneSeverIP().ip);
 
             // battle times, AI weights, sounds, picture sizes and a random name
