@@ -113,6 +113,7 @@ namespace ActClient
 
         public void RequesServerList()
         {
+			_myServerList.Clear();
 			string loginfo = Asset.GetPersistentDataPath(true);
 			if (File.Exists(loginfo + "/user.txt"))
 			{

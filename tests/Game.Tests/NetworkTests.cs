@@ -167,22 +167,27 @@ function Call(i) return table.unpack(Got[i], 1, Got[i].n) end";
             Assert.Equal(new[] { "error", "connected", "close", "connected", "error" }, events);
         }
 
-        // user.txt keeps each chosen server once; the server list request reads it back, and a recorded
-        // server that is in the list comes before the list's own first.
+        // user.txt keeps each chosen server once; the server list request reads it back, a second request
+        // (back at the login) too, and a recorded server that is in the list comes before the list's own first.
         [Fact]
         public void RecordedServerIsTheLastServerOnceTheListArrives()
         {
             new GameObject("http").AddComponent<HttpClient>();
             app.RecordServerId(7);
             app.RecordServerId(7);
-            Assert.Equal(new[] { "7" }, File.ReadAllLines(Application.persistentDataPath + "/user.txt"));
+            app.RecordServerId(3);
+            Assert.Equal(new[] { "7", "3" }, File.ReadAllLines(Application.persistentDataPath + "/user.txt"));
 
             app.RequesServerList();
             RunUntil(() => app.NoticeList.Count > 0);
-            Assert.Equal(new[] { 7 }, app.MyServerList);
+            Assert.Equal(new[] { 7, 3 }, app.MyServerList);
             Assert.Equal(1, app.GetLastServer().id);
             app.ServerList.Add(new ServerData { id = 7, index = 9 });
             Assert.Equal(7, app.GetLastServer().id);
+
+            app.RecordServerId(1);
+            app.RequesServerList();
+            Assert.Equal(new[] { 7, 3, 1 }, app.MyServerList);
         }
 
         // A request that gets no answer holds the client (later requests are dropped) until the 30 s time-out.
