@@ -1111,11 +1111,11 @@ namespace LuaFramework {
 
         public string GetIp() {
             string waiwangIP = string.Empty;
-            waiwangIP = EntryLoader.GetUrl(201);//正式发布
+            waiwangIP = EntryLoader.GetCurrSeverIP().ip;//正式发布
             return waiwangIP;
         }
         public string GetPort() {
-            return EntryLoader.GetUrl(202);
+            return EntryLoader.GetCurrSeverIP().port.ToString();
         }
         #endregion
 

@@ -346,7 +346,8 @@ function Rec.List(...) return {...} end";
         {
             server.Up();
             EntryLoader table = AppFacade.Instance.AddManager<EntryLoader>("EntryLoader");
-            Table(table.ParseUrlConfigEntry, "UrlConfig", t => t.Replace("127.0.0.1:18080", "127.0.0.1:" + server.HttpPort).Replace("\"18123\"", "\"" + server.TcpPort + "\""));
+            Table(table.ParseUrlConfigEntry, "UrlConfig", t => t.Replace("127.0.0.1:18080", "127.0.0.1:" + server.HttpPort));
+            Table(table.ParseSeverIPConfigEntry, "ServerIPConfig", t => t.Replace("\"18123\"", "\"" + server.TcpPort + "\""));
             return table;
         }
 

@@ -80,12 +80,11 @@ namespace Game.Tests
             EntryLoader loader = Parsed();
 
             // every UrlConfig id src asks for, the servers on 127.0.0.1
-            int[] ids = { 6, 8, 13, 14, 16, 34, 36, 38, 40, 42, 44, 46, 48, 50, 52, 65, 66, 67, 68, 69, 70, 72, 74, 76, 78, 80, 82, 84, 86, 88, 89, 90, 92, 94, 96, 97, 99, 100, 102, 200, 201, 202 };
+            int[] ids = { 6, 8, 13, 14, 16, 34, 36, 38, 40, 42, 44, 46, 48, 50, 52, 65, 66, 67, 68, 69, 70, 72, 74, 76, 78, 80, 82, 84, 86, 88, 89, 90, 92, 94, 96, 97, 99, 100, 102, 200 };
             Assert.DoesNotContain(ids, id => loader.GetUrl(id) == string.Empty);
             Assert.All(ids.Where(id => id < 200 && id != 89), id => Assert.StartsWith("http://127.0.0.1:18080/", loader.GetUrl(id)));
-            Assert.Equal(new[] { "127.0.0.1", "18123" }, new[] { loader.GetUrl(201), loader.GetUrl(202) });
-            Assert.Equal(new[] { "1", null, null }, new[] { loader.GetAvaterDefaultWear(1, 1), loader.GetAvaterDefaultWear(2, 1), loader.GetAvaterDefaultWear(1, 2) });
             Assert.Equal("127.0.0.1", loader.GetOneSeverIP().ip);
+            Assert.Equal(new[] { "1", null, null }, new[] { loader.GetAvaterDefaultWear(1, 1), loader.GetAvaterDefaultWear(2, 1), loader.GetAvaterDefaultWear(1, 2) });
 
             // battle times, AI weights, sounds, picture sizes and a random name
             loader.InitTimeDefine();
