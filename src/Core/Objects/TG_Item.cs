@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Msg;
 #if UNITY_EDITOR
+using Core.Debugger;
+using Core.Template;
 #endif
 
 namespace Core.Objects

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Msg;
 #if UNITY_EDITOR
+using Core.Debugger;
 #endif
 
 namespace Core.Objects

@@ -1,5 +1,6 @@
 using Msg;
 #if UNITY_EDITOR
+using Core.Debugger;
 #endif
 
 namespace Core.Objects

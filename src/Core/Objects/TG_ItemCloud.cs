@@ -1,6 +1,7 @@
 using UnityEngine;
 using Msg;
 #if UNITY_EDITOR
+using Core.Debugger;
 #endif
 
 namespace Core.Objects

@@ -2,6 +2,8 @@ using UnityEngine;
 using System;
 using Msg;
 #if UNITY_EDITOR
+using Core.Debugger;
+using Core.Template;
 #endif
 
 namespace Core.Objects
