@@ -231,7 +231,7 @@ namespace ActClient.Net
 			}
 			catch (Exception)
 			{
-				errorCallback?.Invoke("远程服务器无响应");
+				if (errorCallback != null) errorCallback("远程服务器无响应");
 			}
 		}
 
@@ -255,7 +255,7 @@ namespace ActClient.Net
 			}
 			catch (Exception e)
 			{
-				errorCallback?.Invoke(string.Format("error occurs in onSocketDataReceived. message={0}", e.Message));
+				if (errorCallback != null) errorCallback(string.Format("error occurs in onSocketDataReceived. message={0}", e.Message));
 			}
 		}
 
@@ -268,7 +268,7 @@ namespace ActClient.Net
 			}
 			catch (Exception)
 			{
-				errorCallback?.Invoke("onSocketDataSent");
+				if (errorCallback != null) errorCallback("onSocketDataSent");
 			}
 		}
 
