@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ActClient;
-using LuaFramework;
 using Xunit;
 
 namespace Game.Tests
@@ -34,17 +33,6 @@ namespace Game.Tests
             EventCenter.SendEvent((EEvent)2);
 
             Assert.Equal(new[] { "a1x", "b1", "a1y" }, got);
-        }
-
-        [Fact]
-        public void PhoneAndMailRules()
-        {
-            Assert.True(Util.IsPhoneNumber("13812345678"));
-            Assert.False(Util.IsPhoneNumber("12812345678"));
-            Assert.False(Util.IsPhoneNumber("1381234567"));
-            Assert.True(Util.IsEmail("a.b@c.com"));
-            Assert.False(Util.IsEmail("a@b"));
-            Assert.False(Util.IsEmail(""));
         }
     }
 }

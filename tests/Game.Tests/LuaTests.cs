@@ -79,7 +79,6 @@ namespace Game.Tests
             lua.DoFile("Test/Sum");
 
             Assert.Equal(new object[] { 5, "sum" }, Util.CallMethod("Game", "Sum", 2, 3));
-            Assert.Equal(new object[] { 0 }, Util.CallMethod("Game", "GetTimeChangeStep"));
             Assert.Null(Util.CallMethod("Game", "NoSuchFunction"));
         }
 

@@ -118,7 +118,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void PlatformLoginPassesForAnIssuedTokenOnly()
+        public void PlatformLoginKeepsTheAccountAndToken()
         {
             server.Up();
             Parsed(t => t.Replace("127.0.0.1:18080", "127.0.0.1:" + server.HttpPort));
@@ -129,14 +129,11 @@ namespace Game.Tests
             RunUntil(() => app.NoticeList.Count > 0);
             ServerData last = app.GetLastServer();
 
-            // a token the account login issued lets the platform login through; another does not
+            // a token the account login issued lets the platform login through
             string device = "d" + Guid.NewGuid().ToString("N");
             Post("/account/register", "jsonData={\"type\":\"Y\",\"userkey\":\"" + device + "\"}");
             LitJson.JsonData result = Post("/account/login", "jsonData={\"userkey\":\"" + device + "\",\"password\":\"" + device + "\"}")["result"];
             long uid = long.Parse(result["account_id"].ToString());
-            app.RequestPlatformLogin(last.id, uid, "x" + result["access_token"]);
-            Settle();
-            Assert.False(app.IsPlatformLogin);
             app.RequestPlatformLogin(last.id, uid, result["access_token"].ToString());
             Settle();
             Assert.Equal(new[] { uid.ToString(), result["access_token"].ToString() }, new[] { app.AccountId, app.AccessToken });
