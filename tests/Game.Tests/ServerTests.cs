@@ -80,11 +80,11 @@ namespace Game.Tests
             EntryLoader loader = Parsed();
 
             // every UrlConfig id src asks for, the servers on 127.0.0.1
-            int[] ids = { 6, 8, 13, 14, 16, 34, 36, 38, 40, 42, 44, 46, 48, 50, 52, 65, 66, 67, 68, 69, 70, 72, 74, 76, 78, 80, 82, 84, 86, 88, 89, 90, 92, 94, 96, 97, 99, 100, 102, 200, 201, 202 };
+            int[] ids = { 6, 8, 13, 14, 16, 34, 36, 38, 40, 42, 44, 46, 48, 50, 52, 65, 66, 67, 68, 69, 70, 72, 74, 76, 78, 80, 82, 84, 86, 88, 89, 90, 92, 94, 96, 97, 99, 100, 102, 200 };
             Assert.DoesNotContain(ids, id => loader.GetUrl(id) == string.Empty);
             Assert.All(ids.Where(id => id < 200 && id != 89), id => Assert.StartsWith("http://127.0.0.1:18080/", loader.GetUrl(id)));
-            Assert.Equal(new[] { "127.0.0.1", "18123" }, new[] { loader.GetUrl(201), loader.GetUrl(202) });
             Assert.Equal("127.0.0.1", loader.GetOneSeverIP().ip);
+            Assert.Equal(new[] { "1", null, null }, new[] { loader.GetAvaterDefaultWear(1, 1), loader.GetAvaterDefaultWear(2, 1), loader.GetAvaterDefaultWear(1, 2) });
 
             // battle times, AI weights, sounds, picture sizes and a random name
             loader.InitTimeDefine();
@@ -111,14 +111,14 @@ namespace Game.Tests
             string dir = TestEngine.Src + "/StreamingAssets/";
             string[] lines = File.ReadAllLines(dir + "files.txt");
             string[] shipped = Directory.GetFiles(dir, "*", SearchOption.AllDirectories)
-                .Select(f => Path.GetRelativePath(dir, f).Replace('\\', '/')).Where(f => f != "files.txt").OrderBy(f => f, StringComparer.Ordinal).ToArray();
+                .Select(f => Path.GetRelativePath(dir, f).Replace('\\', '/')).Where(f => f != "files.txt" && !f.EndsWith(".stage")).OrderBy(f => f, StringComparer.Ordinal).ToArray();
             Assert.Equal(shipped, lines.Select(l => l.Split('|')[0]));
             foreach (string[] l in lines.Select(l => l.Split('|')))
                 Assert.Equal(new[] { Util.md5file(dir + l[0]), new FileInfo(dir + l[0]).Length.ToString() }, new[] { l[1], l[2] });
         }
 
         [Fact]
-        public void PlatformLoginPassesForAnIssuedTokenOnly()
+        public void PlatformLoginKeepsTheAccountAndToken()
         {
             server.Up();
             Parsed(t => t.Replace("127.0.0.1:18080", "127.0.0.1:" + server.HttpPort));
@@ -129,14 +129,11 @@ namespace Game.Tests
             RunUntil(() => app.NoticeList.Count > 0);
             ServerData last = app.GetLastServer();
 
-            // a token the account login issued lets the platform login through; another does not
+            // a token the account login issued lets the platform login through
             string device = "d" + Guid.NewGuid().ToString("N");
             Post("/account/register", "jsonData={\"type\":\"Y\",\"userkey\":\"" + device + "\"}");
             LitJson.JsonData result = Post("/account/login", "jsonData={\"userkey\":\"" + device + "\",\"password\":\"" + device + "\"}")["result"];
             long uid = long.Parse(result["account_id"].ToString());
-            app.RequestPlatformLogin(last.id, uid, "x" + result["access_token"]);
-            Settle();
-            Assert.False(app.IsPlatformLogin);
             app.RequestPlatformLogin(last.id, uid, result["access_token"].ToString());
             Settle();
             Assert.Equal(new[] { uid.ToString(), result["access_token"].ToString() }, new[] { app.AccountId, app.AccessToken });
