@@ -27,8 +27,8 @@ namespace Game.Tests
             streaming = Path.Combine(root, "StreamingAssets");
             cache = Path.Combine(root, "cache");
             server = Path.Combine(root, "server");
-            Copy(Path.Combine(src, "StreamingAssets"), streaming);
-            Copy(streaming, server);
+            TestEngine.Copy(Path.Combine(src, "StreamingAssets"), streaming);
+            TestEngine.Copy(streaming, server);
             SetBundleUrl(streaming, new Uri(server + "/").AbsoluteUri);
             Reset();
             FrameDriver.Configure(src, streaming, cache);
@@ -46,18 +46,6 @@ namespace Game.Tests
             Probe.Initialized = false;
         }
 
-
-        static void Copy(string from, string to)
-        {
-            foreach (string d in Directory.GetDirectories(from, "*", SearchOption.AllDirectories))
-                Directory.CreateDirectory(Path.Combine(to, Path.GetRelativePath(from, d)));
-            foreach (string f in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
-            {
-                string t = Path.Combine(to, Path.GetRelativePath(from, f));
-                Directory.CreateDirectory(Path.GetDirectoryName(t));
-                File.Copy(f, t, true);
-            }
-        }
 
         // config.txt: line 1 "version,N", line 2 "<name>,<bundle url>"
         static void SetVersion(string dir, int version)
@@ -154,7 +142,7 @@ namespace Game.Tests
             Assert.False(UILoading.Instance.UpdateTips.activeSelf);
             Assert.False(Probe.Initialized);
 
-            Copy(streaming, none);
+            TestEngine.Copy(streaming, none);
             List<string> log = new List<string>();
             Application.RegisterLogCallback((text, stack, type) => log.Add(text));
             UILoading.Instance.ReDownloadBtn.SendMessage("OnClick");

@@ -20,12 +20,19 @@ namespace Game.Tests
         // the shipped Lua scripts, copied where the start leaves them
         internal static void CopyLua()
         {
-            string from = Path.Combine(Src, "StreamingAssets", "lua");
-            foreach (string f in Directory.GetFiles(from, "*.lua", SearchOption.AllDirectories))
+            Copy(Path.Combine(Src, "StreamingAssets", "lua"), LuaFramework.Util.BundleCachePath + "lua");
+        }
+
+        // a folder with all below it
+        internal static void Copy(string from, string to)
+        {
+            foreach (string d in Directory.GetDirectories(from, "*", SearchOption.AllDirectories))
+                Directory.CreateDirectory(Path.Combine(to, Path.GetRelativePath(from, d)));
+            foreach (string f in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
             {
-                string to = Path.Combine(LuaFramework.Util.BundleCachePath + "lua", Path.GetRelativePath(from, f));
-                Directory.CreateDirectory(Path.GetDirectoryName(to));
-                File.Copy(f, to, true);
+                string t = Path.Combine(to, Path.GetRelativePath(from, f));
+                Directory.CreateDirectory(Path.GetDirectoryName(t));
+                File.Copy(f, t, true);
             }
         }
 
