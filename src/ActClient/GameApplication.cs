@@ -192,7 +192,7 @@ namespace ActClient
             int recordCount = _myServerList.Count;
             if (_myServerList.Count > 0)
             {
-                int lastServerId = _myServerList[0];
+                int lastServerId = _myServerList[recordCount - 1];
                 ServerData server = GetServerDate(lastServerId);
 
                 if (server != null)

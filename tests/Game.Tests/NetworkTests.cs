@@ -168,7 +168,7 @@ function Call(i) return table.unpack(Got[i], 1, Got[i].n) end";
         }
 
         // user.txt keeps each chosen server once; the server list request reads it back, a second request
-        // (back at the login) too, and a recorded server that is in the list comes before the list's own first.
+        // (back at the login) too, and the last recorded server, once it is in the list, comes before the list's own first.
         [Fact]
         public void RecordedServerIsTheLastServerOnceTheListArrives()
         {
@@ -182,8 +182,8 @@ function Call(i) return table.unpack(Got[i], 1, Got[i].n) end";
             RunUntil(() => app.NoticeList.Count > 0);
             Assert.Equal(new[] { 7, 3 }, app.MyServerList);
             Assert.Equal(1, app.GetLastServer().id);
-            app.ServerList.Add(new ServerData { id = 7, index = 9 });
-            Assert.Equal(7, app.GetLastServer().id);
+            app.ServerList.Add(new ServerData { id = 3, index = 9 });
+            Assert.Equal(3, app.GetLastServer().id);
 
             app.RecordServerId(1);
             app.RequesServerList();
