@@ -23,6 +23,7 @@ namespace ActClient
 		/// </summary>
 		private bool isBlocking = false;
 		private Timer myTimer;
+		private int requestId = 0;
 
 		public static HttpClient instance;
 
@@ -80,6 +81,7 @@ namespace ActClient
 		/// <param name="callback">请求的回掉函数</param>
 		IEnumerator Post(string url, Dictionary<string, byte[]> post, HttpRequestCallBack callback)
 		{
+            int id = ++requestId;
             WWWForm form = new WWWForm();
             if (post != null)
             {
@@ -97,7 +99,8 @@ namespace ActClient
             if (www.error != null)
             {
 				Debug.LogError("error:{0}" + www.error);
-                this.StopBlocking();
+                if (id == requestId)
+                    this.StopBlocking();
             }
             else
             {
@@ -106,7 +109,8 @@ namespace ActClient
                     callback(www.text);
 				}
 				Debug.Log(www.text);
-                this.StopBlocking();
+                if (id == requestId)
+                    this.StopBlocking();
             }
 			
 			www.Dispose();
@@ -124,6 +128,7 @@ namespace ActClient
 			if (isBlocking)
 				yield break;
 
+			int id = ++requestId;
 			string parameters = "?jsonData={";
 		    if (get != null && get.Count > 0)
 		    {
@@ -136,7 +141,7 @@ namespace ActClient
 		            {
 		                parameters += ",";
 		            }
-		            parameters += post_arg.Key + ":'" + post_arg.Value + "'";
+		            parameters += post_arg.Key + ":'" + System.Uri.EscapeDataString((post_arg.Value ?? string.Empty).Replace("\\", "\\\\").Replace("'", "\\'")) + "'";
 		        }
 		        parameters += "}";
 		    }
@@ -155,17 +160,22 @@ namespace ActClient
             if (www.error != null)
             {
 				Debug.LogError("error:" + www.error);
-                this.StopBlocking();
+                if (id == requestId)
+                    this.StopBlocking();
             }
             else
             {
-				this.StopBlocking();
+				if (id == requestId)
+					this.StopBlocking();
 
 				if (callback != null)
 				{
 	                callback(www.text);
 				}
             }
+
+			www.Dispose();
+			www = null;
             
 		}
 
