@@ -47,11 +47,13 @@ namespace ActClient
 	
 			HttpWebResponse response = UpFile.CreateHttpResponse(data, new object[] { GetServerCenter + MassegeEnum.ClientGetBattleMainList });
 	
-	        Stream stream = response.GetResponseStream();
-	        StreamReader sr = new StreamReader(stream, Encoding.GetEncoding("UTF-8"));
-	        string str = sr.ReadToEnd();
-	        stream.Close();
-	        sr.Close();
+	        string str;
+	        using (response)
+	        using (Stream stream = response.GetResponseStream())
+	        using (StreamReader sr = new StreamReader(stream, Encoding.GetEncoding("UTF-8")))
+	        {
+	            str = sr.ReadToEnd();
+	        }
 	        if (!str.Equals(string.Empty))
 	        {
 	            GetBattleMainListCallBack(str);
@@ -79,11 +81,13 @@ namespace ActClient
 
             HttpWebResponse response = UpFile.CreateHttpResponse(data, new object[] { GetServerCenter + MassegeEnum.ClientGetStoryShopList });
 
-            Stream stream = response.GetResponseStream();
-            StreamReader sr = new StreamReader(stream, Encoding.GetEncoding("UTF-8"));
-            string str = sr.ReadToEnd();
-            stream.Close();
-            sr.Close();
+            string str;
+            using (response)
+            using (Stream stream = response.GetResponseStream())
+            using (StreamReader sr = new StreamReader(stream, Encoding.GetEncoding("UTF-8")))
+            {
+                str = sr.ReadToEnd();
+            }
             if (!str.Equals(string.Empty))
             {
                 GetStoryShopListCallBack(str);
