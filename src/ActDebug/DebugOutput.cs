@@ -25,7 +25,7 @@ namespace ActDebug
             }
         }
         const float topSide = 100f;
-        public static void Push(string s, LogType type = LogType.Log) { items.Add(new Item(type, s)); }
+        public static void Push(string s, LogType type = LogType.Log) { lock (items) { items.Add(new Item(type, s)); } }
         public static Color GetLogTypeColor(LogType t)
         {
             switch (t)
@@ -83,6 +83,7 @@ namespace ActDebug
                 scrollViewVector = GUI.BeginScrollView(new Rect(leftSide, 140f, debugWith - topSide, 200f), scrollViewVector, new Rect(0, 0, 400, 2000f));
                 GUILayout.BeginVertical();
                 //在界面上显示所有的日志项
+                lock (items)
                 for (int i = 0, l = items.Count; i < l; i++)
                 {
                     Item item = items[i];
@@ -101,7 +102,7 @@ namespace ActDebug
                 _isVisible = !_isVisible;
             }
             if (GUI.Button(new Rect(leftSide + 80, topSide, 75f, 40f), "Clear"))
-                items.Clear();
+                lock (items) items.Clear();
         }
     }
 }
