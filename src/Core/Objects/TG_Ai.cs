@@ -309,7 +309,7 @@ namespace Core.Objects
                 }
             }
             //上方不够，则计算右方
-            if (targets.Count < 4)
+            if (targets.Count < 5)
             {
                 targets.Clear();
                 targets.Add(item);
@@ -779,12 +779,12 @@ namespace Core.Objects
             {
                 int top = Game.GetTopItem(index);
                 int bot = Game.GetRightItem(index);
-                if (top > 0 && Game.IsCanExchange(index, top, true))
+                if (top >= 0 && Game.IsCanExchange(index, top, true))
                 {
                     sAiData data = GetExchangeLevel(index, top);
                     finalDatas.Add(data);
                 }
-                if (bot > 0 && Game.IsCanExchange(index, bot, true))
+                if (bot >= 0 && Game.IsCanExchange(index, bot, true))
                 {
                     sAiData data = GetExchangeLevel(index, bot);
                     finalDatas.Add(data);
@@ -845,11 +845,11 @@ namespace Core.Objects
                 {
                     foreach (var target in itemFirst.MarkedCache)
                     {//特效4
-                        if (Game.Items.At(target).IsEffectBird())
+                        if (Game.Items.At(target).IsEffectBird() && data.level < 7)
                         {
                             data.level = 7;
                         }
-                        if (Game.Items.At(target).IsEffectHor() || Game.Items.At(target).IsEffectVel())
+                        if ((Game.Items.At(target).IsEffectHor() || Game.Items.At(target).IsEffectVel()) && data.level < 8)
                         {
                             data.level = 8;
                         }
