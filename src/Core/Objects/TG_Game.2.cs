@@ -702,7 +702,7 @@ namespace Core.Objects
                     list5.Remove(list7);
                     count = list5.Count;
                     list7 = list5[this.GetRandom(0, count)];
-                    while (list7 != null && list3.Contains(list7[0]) && count > 0)
+                    while (list7 != null && (list3.Contains(list7[0]) || list3.Contains(list7[1])) && count > 0)
                     {
                         list5.Remove(list7);
                         count = list5.Count;
