@@ -952,7 +952,7 @@ namespace Core.Objects
 					break;
 				}
 			}
-			if (bombItes.Count < 4)
+			if (bombItes.Count < 5)
 			{
 				bombItes.Clear();
 				bombItes.Add(item);
