@@ -691,7 +691,7 @@ namespace Core.Objects
         private bool doCreateItemFromBirthPos(List<TG_Item> createList)
         {
             bool flag = false;
-            for (int i = 0; i < this.RowNum; i++)
+            for (int i = 0; i < this.ColNum; i++)
             {
                 Vec2 pos = new Vec2(i, this.birthPosYs[i]);
                 int index = this.GetIndexByPos(pos);

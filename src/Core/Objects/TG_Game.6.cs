@@ -392,8 +392,8 @@ namespace Core.Objects{
 					effectList.AddRange (list);
 
 					var minIndex = GetMinIndex (list);
-					effectList.Remove (list [minIndex] + 2 * RowNum); //remove bottom
-					list.Remove (list [minIndex] + RowNum); //remove mid
+					effectList.Remove (list [minIndex] + 2 * ColNum); //remove bottom
+					list.Remove (list [minIndex] + ColNum); //remove mid
 					if (!hasEffect) {
 						logger.Debug ("random is {0}, realIndex is {1}", rand, realIndex);
 						records.Add (list);
@@ -695,7 +695,7 @@ namespace Core.Objects{
 		public int GetBottomItem(int index){
 			if (index < 0 || index >= (RowNum - 1) * ColNum)
 				return InvalidIndex;
-			return index + RowNum;
+			return index + ColNum;
 		}
 
 		public int GetTopLeftItem(int index){

@@ -640,7 +640,7 @@ namespace Core.Objects
             {
                 for (int row = 0; row < RowNum; row++)
                 {
-                    int now = row * RowNum + col;
+                    int now = row * ColNum + col;
                     TG_Item item = Items.At(now);
                     if (item != null)
                     {
