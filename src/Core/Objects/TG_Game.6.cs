@@ -422,7 +422,7 @@ namespace Core.Objects{
 			foreach (var item in records) {
 				int count = 0;
 				for (int i = 0; i < item.Value.Count; i++) {
-					if (re.Contains (item.Value.Count)) {
+					if (re.Contains (item.Value [i])) {
 						count++;
 					}
 				}
