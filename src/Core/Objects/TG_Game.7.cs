@@ -134,7 +134,7 @@ namespace Core.Objects
         /// </summary>
         private int getVenonatIdByIndex(int index)
         {
-            if (index > 0 && index < this.Items.Count)
+            if (index >= 0 && index < this.Items.Count)
             {
                 return this.Items.At(index).VenonatId;
             }
@@ -816,7 +816,7 @@ namespace Core.Objects
                     return false;
                 }
                 int topItem = this.GetTopItem(index);
-                if (topItem > 0)
+                if (topItem >= 0)
                 {
                     tGItem2 = this.Railings.At(topItem);
                     if (tGItem2.IsItemRailing() && tGItem2.CheckStopMove(2))
@@ -925,7 +925,7 @@ namespace Core.Objects
                 return false;
             }
             int topItem = this.GetTopItem(index);
-            if (topItem > 0)
+            if (topItem >= 0)
             {
                 tGItem2 = this.Railings.At(topItem);
                 if (tGItem2.IsItemRailing() && tGItem2.CheckStopMove(2))
