@@ -694,9 +694,9 @@ namespace Core.Objects
             m = Math.Max(0, m);
             int n = m + idx;
             int infect = 0;
-            if (n < (ColNum * RowNum))
+            if (idx < (ColNum * RowNum))
             {
-                infect = Buttons[n].Infect;
+                infect = Buttons[idx].Infect;
             }
             return infect;
         }
