@@ -427,6 +427,7 @@ end");
             var handle = new TG_ClientHandle();
             var ai = new TG_AIHandle();
             PbTGStage pb = Stage();
+            pb.AutoRollTargets.Add(new PbRollTarget { Type = 1, SerchRow = 2, RollNum = 3 });
             TG_Game g = TG_Game.Create(pb, 1, 2, log, handle, 5, ai);
             ChooseProps(g, pb);
             int[] swap = FindSwap(g);
@@ -441,6 +442,7 @@ end");
             Assert.Equal(0, again.GetGameLogicsCount());
             Assert.Equal(new[] { 0, 0 }, new[] { again.AScore, again.BScore });
             Assert.Equal(Board(fresh), Board(again));
+            Assert.Single(again.AutoRollTargets);
         }
 
         [Fact]

@@ -238,6 +238,7 @@ namespace Core.Objects
             }
             catch (Exception)
             {
+                g.Destroy();
                 pool.Release(ref g);
                 throw;
             }
@@ -435,6 +436,7 @@ namespace Core.Objects
             BChargeProps.Clear();
             ARollTargets.Clear();
             BRollTargets.Clear();
+            AutoRollTargets.Clear();
 
             bulletChangeEffects.Clear();
             aRollIndex = 0;
