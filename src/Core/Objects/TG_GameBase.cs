@@ -279,7 +279,7 @@ namespace Core.Objects
                 tmpItem.MarkedAlready = true;
             }
 
-            int toMarkFire = 3;
+            int toMarkFire = 0;
             for (int i = 0; i < bombItes.Count; i++)
             {
                 var tmpItem = CollectionUtil.At(bombItes, i);
