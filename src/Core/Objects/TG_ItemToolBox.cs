@@ -23,6 +23,8 @@ namespace Core.Objects
 
         private int curRoundPropIdx;
 
+        private bool exploded;
+
         #endregion
 
 
@@ -114,6 +116,7 @@ namespace Core.Objects
             GetByRamdom = entry.GetByRamdom;
 
             curRoundPropIdx = 0;
+            exploded = false;
         }
 
         public override void Destroy()
@@ -140,6 +143,7 @@ namespace Core.Objects
         public override void DoExplode(float delay = 0, bool createEffect = false, Msg.EffectType et = Msg.EffectType.ET_Hor)
         {
             if (Game == null) return;
+            if (exploded) return;
             if (Game.DoCheck2FloorExplode(this))
             {
                 return;
@@ -147,6 +151,7 @@ namespace Core.Objects
             HitTimes--;
             if (HitTimes <= 0)
             {
+                exploded = true;
                 SetExploding(true);
                 Game.AddScore(Entry.score, Index);
                 Game.RemovePropChest(Idx);
