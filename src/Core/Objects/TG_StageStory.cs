@@ -894,7 +894,10 @@ namespace Core.Objects
 
 		public void ClearStoryPlotData()
 		{
-			this.PlotDatas[this._currentindex].PlotDatas.Clear();
+			if (this.PlotDatas.ContainsKey(this._currentindex))
+			{
+				this.PlotDatas[this._currentindex].PlotDatas.Clear();
+			}
 		}
 
 		public List<string> GetPlotFileData(int type, int index)
