@@ -20,6 +20,9 @@ public class DeviceID{
 		AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");  
 		AndroidJavaClass jc = new AndroidJavaClass("com.brarano.GetAID.AndroidID");
 		string str2 = jc.CallStatic<string>("GetID",currentActivity);
+		jc.Dispose();
+		currentActivity.Dispose();
+		unityPlayer.Dispose();
 
 		return str2;
 
