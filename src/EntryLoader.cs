@@ -453,7 +453,7 @@ public class EntryLoader : Manager
 		}
 
 		float ret = defaultValue;
-		if (!float.TryParse(value, out ret))
+		if (!float.TryParse(value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out ret))
 		{
 			ACTDebug.LogError(string.Format("Parse attribute {0} failed!", key));
 			return defaultValue;
@@ -1309,7 +1309,7 @@ public class EntryLoader : Manager
         string despos = AttributeString(xmlNode, "despos");
         string[] desPosStr = despos.Split('|');
 
-        temp.despos = new Vector2(float.Parse(desPosStr[0]), float.Parse(desPosStr[1]));
+        temp.despos = new Vector2(float.Parse(desPosStr[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(desPosStr[1], System.Globalization.CultureInfo.InvariantCulture));
 
         string buttonPath = AttributeString(xmlNode, "buttonPath");
         temp.buttonPath = buttonPath.Split('|');
@@ -1965,7 +1965,8 @@ public class EntryLoader : Manager
         else
         {
             index = -1;
-            temp = GetOneSeverIP();
+            if (_ipConfigList.Count > 0)
+                temp = GetOneSeverIP();
         }
         return temp;
     }
