@@ -24,7 +24,7 @@ public class GetNoticeFromJSP : MonoBehaviour {
 		StartCoroutine(FromJSP());
 	}
 	IEnumerator FromJSP() {
-		WWW download = new WWW(Url);
+		using (WWW download = new WWW(Url)) {
 		yield return download;
 		// A request error or an empty body ends the coroutine and leaves NoticeDicList untouched.
 		if (!string.IsNullOrEmpty(download.error) || download.text.Equals(string.Empty)) {
@@ -34,6 +34,7 @@ public class GetNoticeFromJSP : MonoBehaviour {
         ACTDebug.Log("获取成功");
 		OnServerListCallBack(download.text);
 		ShowNotice();
+		}
 	}
     void OnServerListCallBack(object data)
     {
