@@ -256,12 +256,18 @@ namespace LuaFramework {
                 //显示progress
                 Util.CallMethod("Game", "ShowLoading");
                 // Polled once per frame with a 10-second limit; on timeout the Lua failure and
-                // hide-loading functions run and the coroutine ends.
+                // hide-loading functions run, the entry is dropped and the next one is started.
                 while (!tLoad.isDone) {
                     if (Time.time > timeOut) {
                         //超时处理
                         Util.CallMethod("Game", "DowDefeated");
                         Util.CallMethod("Game", "HideLoading");
+                        tLoad.Dispose();
+                        tLoad = null;
+                        loadTexList.Remove(info);
+                        if (loadTexList.Count > 0) {
+                            StartCoroutine(DownTextureToJSP());
+                        }
                         yield break;
                     }
                     yield return null;
@@ -381,13 +387,20 @@ namespace LuaFramework {
                 yield return null;
             }
             Util.CallMethod("Game", "HideLoading");
+            if (!string.IsNullOrEmpty(downLoad.error)) {
+                Util.CallMethod("Game", "DowDefeated");
+                Debug.Log("下载文件失败.downLoad.error - " + downLoad.error);
+                yield break;
+            }
             string path = string.Format(Util.DataPath + "{0}/recordAudio/{1}", playerId, file);
             string filepath = string.Format("{0}/{1}.record", path, name);
             if (!Directory.Exists(path)) {
                 Directory.CreateDirectory(path);
             }
             Debug.Log(string.Format(" WriteFile To:{0}", path));
-            Writefile(filepath);
+            if (!Writefile(filepath)) {
+                yield break;
+            }
             downLoad.Dispose();
             downLoad = null;
             Debug.Log("下载成功准备播放录音");
@@ -651,12 +664,12 @@ namespace LuaFramework {
         /// </summary>
         private void WarningDownloadFail()
         {
-            // On failure the partly written file is removed and the Lua failure function is
-            // called; without a callback table only the state is reset.
+            // On failure the partly written file is removed and the running task is forgotten;
+            // the Lua failure function is called only when a callback table exists.
+            DeleteFile(curDownLoadTask.SavePath);
+            curDownLoadTask = null;
             if (downloadCbParam != null)
             {
-                DeleteFile(curDownLoadTask.SavePath);
-                curDownLoadTask = null;
 
                 string script = Convert.ToString(downloadCbParam[FailCbScript]);
                 string function = Convert.ToString(downloadCbParam[FailCbFunction]);
@@ -732,18 +745,18 @@ namespace LuaFramework {
             curDownLoadTask.CallBackParam = callBackParam;
             downloadCbParam = callBackParam;
 
-            if (!Directory.Exists(saveDir))
-            {
-                Directory.CreateDirectory(saveDir);
-            }
-
-            // Creating the file truncates any earlier copy; the file stays open across the
-            // asynchronous callbacks that write into it and is closed in ReadCallBack or
-            // DeleteFile.
-            fileStream = new FileStream(savePath, FileMode.Create);
-
             try
             {
+                if (!Directory.Exists(saveDir))
+                {
+                    Directory.CreateDirectory(saveDir);
+                }
+
+                // Creating the file truncates any earlier copy; the file stays open across the
+                // asynchronous callbacks that write into it and is closed in ReadCallBack or
+                // DeleteFile.
+                fileStream = new FileStream(savePath, FileMode.Create);
+
                 ACTDebug.LogWarning("downloadUrl " + downloadUrl);
                 //创建HTTP请求
                 HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(downloadUrl);
@@ -753,8 +766,8 @@ namespace LuaFramework {
                 // main thread, so it and ReadCallBack only write the file and set downloadState,
                 // and the Lua calls are left to Update; an exception while starting the request
                 // marks the task failed.
-                IAsyncResult asyncResult = httpWebRequest.BeginGetResponse(new AsyncCallback(RequestCallback), requestState);
                 downloadState = DownloadState.InLoading;
+                IAsyncResult asyncResult = httpWebRequest.BeginGetResponse(new AsyncCallback(RequestCallback), requestState);
             }
             catch (Exception ex)
             {
@@ -785,6 +798,24 @@ namespace LuaFramework {
             {
                 downloadState = DownloadState.LoadingFail;
                 ACTDebug.LogError(e.ToString());
+                CloseResponse((RequestState)result.AsyncState);
+                WebException webException = e as WebException;
+                if (webException != null && webException.Response != null)
+                {
+                    webException.Response.Close();
+                }
+            }
+        }
+
+        private void CloseResponse(RequestState state)
+        {
+            if (state.StreamResponse != null)
+            {
+                state.StreamResponse.Close();
+            }
+            if (state.Response != null)
+            {
+                state.Response.Close();
             }
         }
 
@@ -815,6 +846,7 @@ namespace LuaFramework {
                     // state changes to LoadingComplete.
                     fileStream.Close();
                     fileStream.Dispose();
+                    CloseResponse(requestState);
                     downloadState = DownloadState.LoadingComplete;
                 }
             }
@@ -822,6 +854,7 @@ namespace LuaFramework {
             {
                 downloadState = DownloadState.LoadingFail;
                 ACTDebug.LogError(e.ToString());
+                CloseResponse((RequestState)result.AsyncState);
             }
         }
 
