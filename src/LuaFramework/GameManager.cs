@@ -106,7 +106,11 @@ namespace LuaFramework {
             int.TryParse(oldVersionContent, out oldVersion);
             //这部分的逻辑应该可以确定新版本高于已发布的版本
             string newPath = string.Empty;
-            newPath = string.Format("{0}/{1}", Application.streamingAssetsPath, versionFile);
+            if (Application.platform == RuntimePlatform.Android) {
+                newPath = string.Format("{0}/{1}", Application.streamingAssetsPath, versionFile);
+            } else {
+                newPath = string.Format("file://{0}/{1}", Application.streamingAssetsPath, versionFile);
+            }
             www = new WWW(newPath);
             yield return www;
             if (string.IsNullOrEmpty(www.error)) {
@@ -172,6 +176,10 @@ namespace LuaFramework {
                 WWW www = new WWW(infile);
                 yield return www;
 
+                if (!string.IsNullOrEmpty(www.error)) {
+                    ACTDebug.LogError("www.error...." + www.error);
+                    yield break;
+                }
                 if (www.isDone) {
                     File.WriteAllBytes(outfile, www.bytes);
                 }
@@ -205,6 +213,9 @@ namespace LuaFramework {
                     if (!string.IsNullOrEmpty(www.error)) {
                         message = string.Format("文件解包失败:>{0}", infile);
                         ACTDebug.Log(message);
+                        UILoading.Instance.SetLoadingInfo(message);
+                        File.Delete(dataPath + "files.txt");
+                        yield break;
                     }
                     if (www.isDone) {
                         File.WriteAllBytes(outfile, www.bytes);
@@ -417,7 +428,7 @@ namespace LuaFramework {
                 if (string.IsNullOrEmpty(files[i])) continue;
                 string[] keyValue = files[i].Split('|');
                 string f = keyValue[0];
-                if (f.Contains(versionFile)) //放到最后下载
+                if (f.Trim() == versionFile) //放到最后下载
                     continue;
                 string localfile = (dataPath + f).Trim();
                 if (!IsInsideFolder(dataPath, localfile)) {
