@@ -465,8 +465,8 @@ namespace LuaFramework
                 if (!strs[i].Equals(tr.gameObject.name))
                 {
                     string nameStr = strs[i];
-                    tr = tr.FindChild(nameStr).gameObject.transform;
-                    if (!tr.gameObject.activeSelf)
+                    tr = tr.FindChild(nameStr);
+                    if (tr == null || !tr.gameObject.activeSelf)
                     {
                         ACTDebug.Log("界面没有打开，停止引导：" + strs[i]);
                         return false;
@@ -561,7 +561,7 @@ namespace LuaFramework
                 {
                     if(modeInfo.systemModule == systemMId)
                     {
-                         break;
+                         continue;
                     }
                     systemMId = modeInfo.systemModule;
                     if(!IsOverNowGuide(systemMId))
