@@ -51,7 +51,10 @@ namespace LuaFramework {
 
         public void CreatePanel(string name, LuaFunction func=null) {
             createPanelCb.Add(name, func);
-			ResManager.SyncLoadUIRes(name, LoadUICallback);
+			ResManager.SyncLoadUIRes(name, ui => {
+				if (ui == null) createPanelCb.Remove(name);
+				LoadUICallback(ui);
+			});
         }
         private void LoadUICallback(GameObject ui)
         {
@@ -104,6 +107,7 @@ namespace LuaFramework {
             {
                 Destroy(listObj[i]);
             }
+            listObj.Clear();
         }
         public void ClosePanel(string name)
         {
