@@ -230,10 +230,24 @@ namespace LuaFramework {
             WWW www = new WWW(path);
             yield return www;
             if (!string.IsNullOrEmpty(www.error)) {
+                www.Dispose();
+                preLoadBundle.Remove(preLoadBundle[0]);
+                if (preLoadBundle.Count > 0) {
+                    StartCoroutine(PreLoadingRes());
+                } else {
+                    CompletePreLoading();
+                }
                 yield break;
             }
             AssetBundle bundle = AssetBundle.CreateFromMemoryImmediate(www.bytes);
             if (bundle == null) {
+                www.Dispose();
+                preLoadBundle.Remove(preLoadBundle[0]);
+                if (preLoadBundle.Count > 0) {
+                    StartCoroutine(PreLoadingRes());
+                } else {
+                    CompletePreLoading();
+                }
                 yield break;
             }
 
@@ -610,15 +624,16 @@ namespace LuaFramework {
 
                 string strStoryPath = GetPath(name, pathtpye, LocalPlayerID);
 
-                FileStream f = new FileStream(strStoryPath, System.IO.FileMode.Open);
-                BinaryReader r = new BinaryReader(f);
-                byte[] byt = r.ReadBytes((int)f.Length);
+                byte[] byt;
+                using (FileStream f = new FileStream(strStoryPath, System.IO.FileMode.Open)) {
+                    BinaryReader r = new BinaryReader(f);
+                    byt = r.ReadBytes((int)f.Length);
+                }
 
                 using (System.IO.MemoryStream stream = new System.IO.MemoryStream(byt, 0, byt.Length)) {
                     Msg.PbStoryData pbTgStory = ProtoBuf.Serializer.DeserializeWithLengthPrefix<Msg.PbStoryData>(stream, PrefixStyle.Base128);
                     Core.Objects.TG_StageStory story = Core.Objects.TG_StageStory.Create(pbTgStory);
 
-                    f.Dispose();
                     return story;
                 }
             }
@@ -768,16 +783,18 @@ namespace LuaFramework {
                 {
                     path = string.Format("{0}{1}/Zan2/{2}.zan2", Util.DataPath, playerId, "Discuss");
                 }
-                FileStream f = new FileStream(path, System.IO.FileMode.Open);
-                BinaryReader r = new BinaryReader(f);
-                byte[] byt = r.ReadBytes((int)f.Length);
+                byte[] byt;
+                using (FileStream f = new FileStream(path, System.IO.FileMode.Open))
+                {
+                    BinaryReader r = new BinaryReader(f);
+                    byt = r.ReadBytes((int)f.Length);
+                }
 
                 using (System.IO.MemoryStream stream = new System.IO.MemoryStream(byt, 0, byt.Length))
                 {
                     Msg.PbDiscussIdsZanData pbZanDataGroups = ProtoBuf.Serializer.DeserializeWithLengthPrefix<Msg.PbDiscussIdsZanData>(stream, PrefixStyle.Base128);
                     Core.Objects.DiscussIdsZanData data = Core.Objects.DiscussIdsZanData.Create(pbZanDataGroups);
                    
-                    f.Dispose();
                     return data;
                 }
             }
@@ -963,6 +980,7 @@ namespace LuaFramework {
 
             WWW www = new WWW(filepath);
             do {
+                yield return null;
             }
             while (!www.isDone);
             yield return www;
@@ -1206,11 +1224,10 @@ namespace LuaFramework {
                     else
                     {
                         videoUrl = storyData.PlotDatas[stageId].PlotDatas[plotId].DescDatas[index].VoiceUrl;
+                        storyData.PlotDatas[stageId].PlotDatas[plotId].DescDatas[index].RecordLength = lenght;
                     }
 
                     fileName = videoUrl.Equals(string.Empty) ? string.Format("{0}_{1}_{2}_{3}", storyData.StoryID, stageId, plotId, index) : videoUrl;
-
-                    storyData.PlotDatas[stageId].PlotDatas[plotId].DescDatas[index].RecordLength = lenght;
                 }
                 else//开场白
                 {
@@ -1343,16 +1360,18 @@ namespace LuaFramework {
         {
             try
             {
-                FileStream f = new FileStream(filePath, System.IO.FileMode.Open);
-                BinaryReader r = new BinaryReader(f);
-                byte[] compressDataLz4 = r.ReadBytes((int)f.Length);
+                byte[] compressDataLz4;
+                using (FileStream f = new FileStream(filePath, System.IO.FileMode.Open))
+                {
+                    BinaryReader r = new BinaryReader(f);
+                    compressDataLz4 = r.ReadBytes((int)f.Length);
+                }
 
                 byte[] clipData = LZ4.decompressBuffer(compressDataLz4, true, 0);
 
                 float[] sampleData = new float[clipData.Length];
                 AudioClip parseClip = WavUtility.ToAudioClip(clipData, 0, "wav");
 
-                f.Close();
                 return parseClip;
             }
             catch

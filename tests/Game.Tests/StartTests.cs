@@ -95,7 +95,9 @@ namespace Game.Tests
             AppFacade.Instance.GetManager<LuaManager>("LuaScriptMgr").CallFunction("LuaFramework.Util.ShareSDK");
             Assert.Contains(log, l => l.StartsWith("fail! throwable stack = "));
 
-            // second start: the cache is already there, so it is not extracted again
+            // second start: the cache is already there, so it is not extracted again; a screen bundle
+            // listed for preloading that does not load is passed over
+            File.WriteAllText(Path.Combine(streaming, "Android", "WealthPanel.unity3d"), "");
             DateTime stamp = new DateTime(2000, 1, 1);
             File.SetLastWriteTime(Path.Combine(cache, "files.txt"), stamp);
             Reset();
