@@ -414,7 +414,7 @@ namespace LuaFramework
         {
             // A repeat of the last name returns without playing, so music that was stopped or
             // paused is not restarted here; ResumeBGM does that.
-            if (audio.Equals(curSceneBGM)) return;
+            if (audio.Equals(curSceneBGM) && bgmManager.clip != null) return;
             // A name given with a suffix never equals the clip name, so it goes through
             // LoadAudioClip on every call.
             if (bgmManager.clip == null 
@@ -829,8 +829,8 @@ namespace LuaFramework
         }
         /// <summary>
         /// Moves the pending record for index into savePlotRecordList and calls the Lua controller
-        /// with the list and whether a pending record existed. If the index is already saved, that
-        /// entry is replaced in place and the pending record stays in plotRecordList. Only a first
+        /// with the list and whether a pending record existed. If the index is already saved, a
+        /// pending record replaces that entry in place and stays in plotRecordList. Only a first
         /// save removes it from there.
         /// </summary>
         public void SavePlotRecordList(int index)
@@ -843,7 +843,8 @@ namespace LuaFramework
                 if (savePlotRecordList[i].index == index)
                 {
                     isExistKey = true;
-                    savePlotRecordList[i] = pRecordData;
+                    if (!isNull)
+                        savePlotRecordList[i] = pRecordData;
                 }
             }
             if (!isExistKey && !isNull)
@@ -1001,11 +1002,13 @@ namespace LuaFramework
                     {
                        
                         case 0:
-                            memorySource.clip = GetPlotDescRecordByIndex(System.Convert.ToInt32(name)).clip;
+                            PlotRecord pendingRecord = GetPlotDescRecordByIndex(System.Convert.ToInt32(name));
+                            memorySource.clip = pendingRecord != null ? pendingRecord.clip : null;
                             break;
 
                         case 1:
-                            memorySource.clip = GetSavePlotDescRecordByIndex(System.Convert.ToInt32(name)).clip;
+                            PlotRecord savedRecord = GetSavePlotDescRecordByIndex(System.Convert.ToInt32(name));
+                            memorySource.clip = savedRecord != null ? savedRecord.clip : null;
                             break;
                     }
                    
