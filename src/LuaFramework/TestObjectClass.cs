@@ -18,10 +18,10 @@ namespace LuaFramework
         }
 
         /// <summary>
-        /// Declared without override, so it runs only when called through a TestObjectClass
+        /// Declared as an override, so it also runs when called through an object
         /// reference.
         /// </summary>
-        public string ToString()
+        public override string ToString()
         {
             return string.Format("name={0} value1={1} = value2={2}", name, value1,value2);
         }
