@@ -115,16 +115,16 @@ namespace LuaFramework {
                 }
                 postStream.Write(endbytes, 0, endbytes.Length);
                 postStream.Close();
-                WebResponse webRequest2 = httpReq.GetResponse();
-                Stream s = webRequest2.GetResponseStream();
-                StreamReader sRead = new StreamReader(s);
-                order = sRead.ReadLine();
-                s.Close();
-                sRead.Close();
+                using (WebResponse webRequest2 = httpReq.GetResponse())
+                using (Stream s = webRequest2.GetResponseStream())
+                using (StreamReader sRead = new StreamReader(s)) {
+                    order = sRead.ReadLine();
+                }
 
             } catch (System.Exception ex) {
-                order = ex.Message + ex.StackTrace;
-                Util.CallMethod("Game", "ShowTipsMessage", order);
+                Util.CallMethod("Game", "ShowTipsMessage", ex.Message + ex.StackTrace);
+                order = string.Empty;
+                httpReq = null;
             } finally {
                 fileStream.Close();
                 r.Close();
@@ -150,6 +150,7 @@ namespace LuaFramework {
                     for (int i = 0; i < uploadList.Count; i++) {
                         if (uploadList[i].fileName == curUploadFileName) {
                             uploadList.Remove(uploadList[i]);
+                            i--;
                         }
                     }
                     if (uploadList.Count > 0) {
@@ -159,6 +160,7 @@ namespace LuaFramework {
                     }
                 } else {
                     Util.CallMethod("Game", "ShowTipsMessage", msg);
+                    httpReq = null;
                 }
 
                
@@ -224,7 +226,7 @@ namespace LuaFramework {
             string filePath = ResourceManager.GetStoryFilePath(TheStoryName, 1, localPlayerID);
             if (IsSendServer)
             {
-                if (RequestAliYunSTS())
+                if (RequestAliYunSTSDirect())
                 {
                     GetUUID();
                     bool b = AliyunUpload("storys", fileUUID + ".story", filePath);
@@ -241,7 +243,7 @@ namespace LuaFramework {
             }
             else
             {
-                bool b = RequestAliYunSTS();
+                bool b = RequestAliYunSTSDirect();
                 if (b)
                 {
                     b = AliyunUpload("storys", TheStoryName + ".story", filePath);
@@ -326,7 +328,7 @@ namespace LuaFramework {
             }
             string filePath = string.Format(Util.DataPath + "{0}/recordAudio/Story/{1}.{2}", playerid, fileName, suffixName);
 
-            if (RequestAliYunSTS())
+            if (RequestAliYunSTSDirect())
             {
                 GetUUID();
                 bool b = AliyunUpload("records", string.Format("{0}.{1}", fileUUID, suffixName), filePath);
@@ -349,10 +351,10 @@ namespace LuaFramework {
             fileName = (!temFileName.Equals(string.Empty)) ? temFileName : string.Format("{0}_{1}_{2}_{3}", storyData.StoryID, stageId, plotId, index);
             string filePath = string.Format(Util.DataPath + "{0}/recordAudio/Stage/{1}.record", playerid, fileName);
 
-            if (RequestAliYunSTS())
+            if (RequestAliYunSTSDirect())
             {
                 GetUUID();
-                bool b = AliyunUpload("records", string.Format("{0}.{1}", fileUUID, ".record"), filePath);
+                bool b = AliyunUpload("records", string.Format("{0}{1}", fileUUID, ".record"), filePath);
                 if (b)
                 {
                     string recordName = storyData.PlotDatas[stageId].PlotDatas[plotId].DescDatas[index].VoiceUrl;
@@ -483,11 +485,12 @@ namespace LuaFramework {
             Dictionary<string, string> argsDict = new Dictionary<string, string>();
             argsDict.Add("key", "YOUR_OSS_KEY");
             HttpWebResponse uuid = CreateHttpResponse(argsDict, GetUUIDUrl);
-            Stream stream = uuid.GetResponseStream();
-            StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"));
-            string html = streamReader.ReadToEnd();
-            stream.Close();
-            streamReader.Close();
+            string html;
+            using (uuid)
+            using (Stream stream = uuid.GetResponseStream())
+            using (StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"))) {
+                html = streamReader.ReadToEnd();
+            }
             if (!html.Equals(string.Empty)) {
                 motifNewFileName = html;
                 if (AliyunUpload("images", html + fileType, path)) {
@@ -498,7 +501,7 @@ namespace LuaFramework {
 
         public void OnUpHeadImageFile(string PlayerID, string FileName, string RelativePath, string fileType, bool isneed = false) {
             string filePath = GetFilePath(FileName, RelativePath, fileType, PlayerID);
-            if (RequestAliYunSTS()) {
+            if (RequestAliYunSTSDirect()) {
                 GetUUID();
                 if (AliyunUpload("images", fileUUID + fileType, filePath)) {
                     ChangeTexUUID(RelativePath);
@@ -594,7 +597,7 @@ namespace LuaFramework {
                 string fileName = string.Format("{0}_{1}_{2}_{3}_{4}", plotTextureList[i].playerId, plotTextureList[i].storyData.StoryID, plotTextureList[i].stageId, plotTextureList[i].plotId, plotTextureList[i].index);
                 string filePath = GetFilePath(fileName, RelativePath, fileType, plotTextureList[i].playerId.ToString());
 
-                if (RequestAliYunSTS()) {
+                if (RequestAliYunSTSDirect()) {
                     GetUUID();
                     if (AliyunUpload("images", fileUUID + fileType, filePath)) {
                         ChangeTexUUID(RelativePath, plotTextureList[i], plotTextureList[i].storyData);
@@ -715,11 +718,12 @@ namespace LuaFramework {
 
             HttpWebResponse response = CreateReCodePostHttpResponse(dic);
             if (response != null) {
-                Stream stream = response.GetResponseStream();
-                StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"));
-                string html = streamReader.ReadToEnd();
-                stream.Close();
-                streamReader.Close();
+                string html;
+                using (response)
+                using (Stream stream = response.GetResponseStream())
+                using (StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"))) {
+                    html = streamReader.ReadToEnd();
+                }
                 if (!html.Equals(string.Empty))
                 {
                     OnServerReCodeCallBack(html);
@@ -746,9 +750,9 @@ namespace LuaFramework {
                 int i = 0;
                 foreach (string key in parameters.Keys) {
                     if (i > 0) {
-                        buffer.AppendFormat("&{0}={1}", key, parameters[key]);
+                        buffer.AppendFormat("&{0}={1}", key, Uri.EscapeDataString(parameters[key]));
                     } else {
-                        buffer.AppendFormat("{0}={1}", key, parameters[key]);
+                        buffer.AppendFormat("{0}={1}", key, Uri.EscapeDataString(parameters[key]));
                     }
                     i++;
                 }
@@ -791,11 +795,12 @@ namespace LuaFramework {
             dic.Add("jsonData", jsondata);
 
             HttpWebResponse response = CreateFindAccountCodePostHttpResponse(dic);
-            Stream stream = response.GetResponseStream();
-            StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"));
-            string html = streamReader.ReadToEnd();
-            stream.Close();
-            streamReader.Close();
+            string html;
+            using (response)
+            using (Stream stream = response.GetResponseStream())
+            using (StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"))) {
+                html = streamReader.ReadToEnd();
+            }
             if (!html.Equals(string.Empty)) {
                 OnServerFindAccountCodeCallBack(html);
             }
@@ -810,9 +815,9 @@ namespace LuaFramework {
                 int i = 0;
                 foreach (string key in parameters.Keys) {
                     if (i > 0) {
-                        buffer.AppendFormat("&{0}={1}", key, parameters[key]);
+                        buffer.AppendFormat("&{0}={1}", key, Uri.EscapeDataString(parameters[key]));
                     } else {
-                        buffer.AppendFormat("{0}={1}", key, parameters[key]);
+                        buffer.AppendFormat("{0}={1}", key, Uri.EscapeDataString(parameters[key]));
                     }
                     i++;
                 }
@@ -860,11 +865,12 @@ namespace LuaFramework {
             dic.Add("jsonData", jsondata);
 
             HttpWebResponse response = CreateReAccountPostHttpResponse(dic);
-            Stream stream = response.GetResponseStream();
-            StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"));
-            string html = streamReader.ReadToEnd();
-            stream.Close();
-            streamReader.Close();
+            string html;
+            using (response)
+            using (Stream stream = response.GetResponseStream())
+            using (StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"))) {
+                html = streamReader.ReadToEnd();
+            }
             if (!html.Equals(string.Empty)) {
                 if (!type.Equals("Y")) {
                     OnServerReAccountCallBack(html, userkey, pass);
@@ -882,9 +888,9 @@ namespace LuaFramework {
                 int i = 0;
                 foreach (string key in parameters.Keys) {
                     if (i > 0) {
-                        buffer.AppendFormat("&{0}={1}", key, parameters[key]);
+                        buffer.AppendFormat("&{0}={1}", key, Uri.EscapeDataString(parameters[key]));
                     } else {
-                        buffer.AppendFormat("{0}={1}", key, parameters[key]);
+                        buffer.AppendFormat("{0}={1}", key, Uri.EscapeDataString(parameters[key]));
                     }
                     i++;
                 }
@@ -938,11 +944,12 @@ namespace LuaFramework {
             dic.Add("jsonData", jsondata);
 
             HttpWebResponse response = CreateReAccountPostHttpResponse2(dic);
-            Stream stream = response.GetResponseStream();
-            StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"));
-            string html = streamReader.ReadToEnd();
-            stream.Close();
-            streamReader.Close();
+            string html;
+            using (response)
+            using (Stream stream = response.GetResponseStream())
+            using (StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"))) {
+                html = streamReader.ReadToEnd();
+            }
             if (!html.Equals(string.Empty)) {
                 if (!type.Equals("Y")) {
                     OnServerReAccountCallBack2(html, userkey, pass);
@@ -960,9 +967,9 @@ namespace LuaFramework {
                 int i = 0;
                 foreach (string key in parameters.Keys) {
                     if (i > 0) {
-                        buffer.AppendFormat("&{0}={1}", key, parameters[key]);
+                        buffer.AppendFormat("&{0}={1}", key, Uri.EscapeDataString(parameters[key]));
                     } else {
-                        buffer.AppendFormat("{0}={1}", key, parameters[key]);
+                        buffer.AppendFormat("{0}={1}", key, Uri.EscapeDataString(parameters[key]));
                     }
                     i++;
                 }
@@ -1015,11 +1022,12 @@ namespace LuaFramework {
             HttpWebResponse response = CreateLoginAccountPostHttpResponse(dic);
             
             if (response != null) {
-                Stream stream = response.GetResponseStream();
-                StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"));
-                string html = streamReader.ReadToEnd();
-                stream.Close();
-                streamReader.Close();
+                string html;
+                using (response)
+                using (Stream stream = response.GetResponseStream())
+                using (StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"))) {
+                    html = streamReader.ReadToEnd();
+                }
                 if (!html.Equals(string.Empty))
                 {
                     OnServerLoginAccountCallBack(html, type, userkey, password);
@@ -1047,9 +1055,9 @@ namespace LuaFramework {
                 int i = 0;
                 foreach (string key in parameters.Keys) {
                     if (i > 0) {
-                        buffer.AppendFormat("&{0}={1}", key, parameters[key]);
+                        buffer.AppendFormat("&{0}={1}", key, Uri.EscapeDataString(parameters[key]));
                     } else {
-                        buffer.AppendFormat("{0}={1}", key, parameters[key]);
+                        buffer.AppendFormat("{0}={1}", key, Uri.EscapeDataString(parameters[key]));
                     }
                     i++;
                 }
@@ -1135,11 +1143,12 @@ namespace LuaFramework {
             HttpWebResponse response = CreateLoginYAccountPostHttpResponse(dic);
             
             if (response != null) {
-                Stream stream = response.GetResponseStream();
-                StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"));
-                string html = streamReader.ReadToEnd();
-                stream.Close();
-                streamReader.Close();
+                string html;
+                using (response)
+                using (Stream stream = response.GetResponseStream())
+                using (StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"))) {
+                    html = streamReader.ReadToEnd();
+                }
                 if (!html.Equals(string.Empty))
                 {
                     OnServerLoginYAccountCallBack(html, userkey, password);
@@ -1167,9 +1176,9 @@ namespace LuaFramework {
                 int i = 0;
                 foreach (string key in parameters.Keys) {
                     if (i > 0) {
-                        buffer.AppendFormat("&{0}={1}", key, parameters[key]);
+                        buffer.AppendFormat("&{0}={1}", key, Uri.EscapeDataString(parameters[key]));
                     } else {
-                        buffer.AppendFormat("{0}={1}", key, parameters[key]);
+                        buffer.AppendFormat("{0}={1}", key, Uri.EscapeDataString(parameters[key]));
                     }
                     i++;
                 }
@@ -1223,11 +1232,12 @@ namespace LuaFramework {
             dic.Add("jsonData", jsondata);
 
             HttpWebResponse response = CreateVerifyAccountPostHttpResponse(dic);
-            Stream stream = response.GetResponseStream();
-            StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"));
-            string html = streamReader.ReadToEnd();
-            stream.Close();
-            streamReader.Close();
+            string html;
+            using (response)
+            using (Stream stream = response.GetResponseStream())
+            using (StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"))) {
+                html = streamReader.ReadToEnd();
+            }
             if (!html.Equals(string.Empty)) {
                 OnServerVerifyAccountCallBack(html);
             }
@@ -1242,9 +1252,9 @@ namespace LuaFramework {
                 int i = 0;
                 foreach (string key in parameters.Keys) {
                     if (i > 0) {
-                        buffer.AppendFormat("&{0}={1}", key, parameters[key]);
+                        buffer.AppendFormat("&{0}={1}", key, Uri.EscapeDataString(parameters[key]));
                     } else {
-                        buffer.AppendFormat("{0}={1}", key, parameters[key]);
+                        buffer.AppendFormat("{0}={1}", key, Uri.EscapeDataString(parameters[key]));
                     }
                     i++;
                 }
@@ -1290,11 +1300,12 @@ namespace LuaFramework {
             dic.Add("jsonData", jsondata);
 
             HttpWebResponse response = CreateRegisterCodeIsRightPostHttpResponse(dic);
-            Stream stream = response.GetResponseStream();
-            StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"));
-            string html = streamReader.ReadToEnd();
-            stream.Close();
-            streamReader.Close();
+            string html;
+            using (response)
+            using (Stream stream = response.GetResponseStream())
+            using (StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"))) {
+                html = streamReader.ReadToEnd();
+            }
             if (!html.Equals(string.Empty)) {
                 OnServerRegisterCodeIsRightCallBack(html);
             }
@@ -1309,9 +1320,9 @@ namespace LuaFramework {
                 int i = 0;
                 foreach (string key in parameters.Keys) {
                     if (i > 0) {
-                        buffer.AppendFormat("&{0}={1}", key, parameters[key]);
+                        buffer.AppendFormat("&{0}={1}", key, Uri.EscapeDataString(parameters[key]));
                     } else {
-                        buffer.AppendFormat("{0}={1}", key, parameters[key]);
+                        buffer.AppendFormat("{0}={1}", key, Uri.EscapeDataString(parameters[key]));
                     }
                     i++;
                 }
@@ -1355,11 +1366,12 @@ namespace LuaFramework {
             dic.Add("jsonData", jsondata);
 
             HttpWebResponse response = CreateForgetCodeIsRightPostHttpResponse(dic);
-            Stream stream = response.GetResponseStream();
-            StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"));
-            string html = streamReader.ReadToEnd();
-            stream.Close();
-            streamReader.Close();
+            string html;
+            using (response)
+            using (Stream stream = response.GetResponseStream())
+            using (StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"))) {
+                html = streamReader.ReadToEnd();
+            }
             if (!html.Equals(string.Empty)) {
                 OnServerForgetCodeIsRightCallBack(html);
             }
@@ -1374,9 +1386,9 @@ namespace LuaFramework {
                 int i = 0;
                 foreach (string key in parameters.Keys) {
                     if (i > 0) {
-                        buffer.AppendFormat("&{0}={1}", key, parameters[key]);
+                        buffer.AppendFormat("&{0}={1}", key, Uri.EscapeDataString(parameters[key]));
                     } else {
-                        buffer.AppendFormat("{0}={1}", key, parameters[key]);
+                        buffer.AppendFormat("{0}={1}", key, Uri.EscapeDataString(parameters[key]));
                     }
                     i++;
                 }
@@ -1426,11 +1438,12 @@ namespace LuaFramework {
             dic.Add("jsonData", jsondata);
 
             HttpWebResponse response = CreateChangePassPostHttpResponse(dic);
-            Stream stream = response.GetResponseStream();
-            StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"));
-            string html = streamReader.ReadToEnd();
-            stream.Close();
-            streamReader.Close();
+            string html;
+            using (response)
+            using (Stream stream = response.GetResponseStream())
+            using (StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"))) {
+                html = streamReader.ReadToEnd();
+            }
             if (!html.Equals(string.Empty)) {
                 OnServerChangePassCallBack(html);
             }
@@ -1445,9 +1458,9 @@ namespace LuaFramework {
                 int i = 0;
                 foreach (string key in parameters.Keys) {
                     if (i > 0) {
-                        buffer.AppendFormat("&{0}={1}", key, parameters[key]);
+                        buffer.AppendFormat("&{0}={1}", key, Uri.EscapeDataString(parameters[key]));
                     } else {
-                        buffer.AppendFormat("{0}={1}", key, parameters[key]);
+                        buffer.AppendFormat("{0}={1}", key, Uri.EscapeDataString(parameters[key]));
                     }
                     i++;
                 }
@@ -1489,11 +1502,12 @@ namespace LuaFramework {
             dic.Add("jsonData", jsondata);
 
             HttpWebResponse response = CreateFindPassPostHttpResponse(dic);
-            Stream stream = response.GetResponseStream();
-            StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"));
-            string html = streamReader.ReadToEnd();
-            stream.Close();
-            streamReader.Close();
+            string html;
+            using (response)
+            using (Stream stream = response.GetResponseStream())
+            using (StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"))) {
+                html = streamReader.ReadToEnd();
+            }
             if (!html.Equals(string.Empty)) {
                 OnServerFindPassCallBack(html);
             }
@@ -1508,9 +1522,9 @@ namespace LuaFramework {
                 int i = 0;
                 foreach (string key in parameters.Keys) {
                     if (i > 0) {
-                        buffer.AppendFormat("&{0}={1}", key, parameters[key]);
+                        buffer.AppendFormat("&{0}={1}", key, Uri.EscapeDataString(parameters[key]));
                     } else {
-                        buffer.AppendFormat("{0}={1}", key, parameters[key]);
+                        buffer.AppendFormat("{0}={1}", key, Uri.EscapeDataString(parameters[key]));
                     }
                     i++;
                 }
@@ -1553,11 +1567,12 @@ namespace LuaFramework {
             dic.Add("jsonData", jsondata);
 
             HttpWebResponse response = CreateVisitorUpPostHttpResponse(dic);
-            Stream stream = response.GetResponseStream();
-            StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"));
-            string html = streamReader.ReadToEnd();
-            stream.Close();
-            streamReader.Close();
+            string html;
+            using (response)
+            using (Stream stream = response.GetResponseStream())
+            using (StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"))) {
+                html = streamReader.ReadToEnd();
+            }
             if (!html.Equals(string.Empty)) {
                 OnServerVisitorUpCallBack(html);
             }
@@ -1572,9 +1587,9 @@ namespace LuaFramework {
                 int i = 0;
                 foreach (string key in parameters.Keys) {
                     if (i > 0) {
-                        buffer.AppendFormat("&{0}={1}", key, parameters[key]);
+                        buffer.AppendFormat("&{0}={1}", key, Uri.EscapeDataString(parameters[key]));
                     } else {
-                        buffer.AppendFormat("{0}={1}", key, parameters[key]);
+                        buffer.AppendFormat("{0}={1}", key, Uri.EscapeDataString(parameters[key]));
                     }
                     i++;
                 }
@@ -1619,11 +1634,12 @@ namespace LuaFramework {
             buffer.Add("type", type.ToString());
 
             HttpWebResponse response = CreateHttpResponse(buffer, StoryZanOrCaiUrl);
-            Stream stream = response.GetResponseStream();
-            StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"));
-            string html = streamReader.ReadToEnd();
-            stream.Close();
-            streamReader.Close();
+            string html;
+            using (response)
+            using (Stream stream = response.GetResponseStream())
+            using (StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"))) {
+                html = streamReader.ReadToEnd();
+            }
             if (!html.Equals(string.Empty)) {
                 string str = html;
                 switch (str) {
@@ -1659,11 +1675,12 @@ namespace LuaFramework {
             buffer.Add("player_id", playerId);
 
             HttpWebResponse response = CreateHttpResponse(buffer, StoryPlayerZanOrCaiUrl);
-            Stream stream = response.GetResponseStream();
-            StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"));
-            string html = streamReader.ReadToEnd();
-            stream.Close();
-            streamReader.Close();
+            string html;
+            using (response)
+            using (Stream stream = response.GetResponseStream())
+            using (StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"))) {
+                html = streamReader.ReadToEnd();
+            }
             if (!html.Equals(string.Empty)) {
                 JsonData jd1 = LitJson.JsonMapper.ToObject(html);
                 string msg = jd1["msg"].ToString();
@@ -1689,11 +1706,12 @@ namespace LuaFramework {
             buffer.Add("report_content", reportContent);
 
             HttpWebResponse response = CreateHttpResponse(buffer, StoryReportAddUrl);
-            Stream stream = response.GetResponseStream();
-            StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"));
-            string html = streamReader.ReadToEnd();
-            stream.Close();
-            streamReader.Close();
+            string html;
+            using (response)
+            using (Stream stream = response.GetResponseStream())
+            using (StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"))) {
+                html = streamReader.ReadToEnd();
+            }
             if (!html.Equals(string.Empty)) {
                 JsonData jd1 = LitJson.JsonMapper.ToObject(html);
                 List<TGDiscussInfo> list = new List<TGDiscussInfo>();
@@ -1724,11 +1742,12 @@ namespace LuaFramework {
             buffer.Add("size", size.ToString());
 
             HttpWebResponse response = CreateHttpResponse(buffer, StoryDiscussListUrl);
-            Stream stream = response.GetResponseStream();
-            StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"));
-            string html = streamReader.ReadToEnd();
-            stream.Close();
-            streamReader.Close();
+            string html;
+            using (response)
+            using (Stream stream = response.GetResponseStream())
+            using (StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"))) {
+                html = streamReader.ReadToEnd();
+            }
             if (!html.Equals(string.Empty)) {
                 JsonData jd1 = LitJson.JsonMapper.ToObject(html);
                 List<TGDiscussInfo> list = new List<TGDiscussInfo>();
@@ -1801,11 +1820,12 @@ namespace LuaFramework {
             buffer.Add("content", content);
             
             HttpWebResponse response = CreateHttpResponse(buffer, StoryAddDiscussUrl);
-            Stream stream = response.GetResponseStream();
-            StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"));
-            string html = streamReader.ReadToEnd();
-            stream.Close();
-            streamReader.Close();
+            string html;
+            using (response)
+            using (Stream stream = response.GetResponseStream())
+            using (StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"))) {
+                html = streamReader.ReadToEnd();
+            }
             if (!html.Equals(string.Empty)) {
                 JsonData jd1 = LitJson.JsonMapper.ToObject(html);
                 string msg = jd1["msg"].ToString();
@@ -1835,11 +1855,12 @@ namespace LuaFramework {
             buffer.Add("player_img", playerIcon);
 
             HttpWebResponse response = CreateHttpResponse(buffer, StoryDiscussZanUrl);
-            Stream stream = response.GetResponseStream();
-            StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"));
-            string html = streamReader.ReadToEnd();
-            stream.Close();
-            streamReader.Close();
+            string html;
+            using (response)
+            using (Stream stream = response.GetResponseStream())
+            using (StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"))) {
+                html = streamReader.ReadToEnd();
+            }
             if (!html.Equals(string.Empty)) {
                 JsonData jd1 = LitJson.JsonMapper.ToObject(html);
                 string msg = jd1["msg"].ToString();
@@ -1867,11 +1888,12 @@ namespace LuaFramework {
             buffer.Add("sort", sort);
 
             HttpWebResponse response = CreateHttpResponse(buffer, StoryReplysUrl);
-            Stream stream = response.GetResponseStream();
-            StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"));
-            string html = streamReader.ReadToEnd();
-            stream.Close();
-            streamReader.Close();
+            string html;
+            using (response)
+            using (Stream stream = response.GetResponseStream())
+            using (StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"))) {
+                html = streamReader.ReadToEnd();
+            }
             if (!html.Equals(string.Empty)) {
                 JsonData jd1 = LitJson.JsonMapper.ToObject(html);
                 string msg = jd1["msg"].ToString();
@@ -1937,11 +1959,12 @@ namespace LuaFramework {
             buffer.Add("content", content);
 
             HttpWebResponse response = CreateHttpResponse(buffer, StoryAddReplyUrl);
-            Stream stream = response.GetResponseStream();
-            StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"));
-            string html = streamReader.ReadToEnd();
-            stream.Close();
-            streamReader.Close();
+            string html;
+            using (response)
+            using (Stream stream = response.GetResponseStream())
+            using (StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"))) {
+                html = streamReader.ReadToEnd();
+            }
             if (!html.Equals(string.Empty)) {
                 JsonData jd1 = LitJson.JsonMapper.ToObject(html);
                 string msg = jd1["msg"].ToString();
@@ -1985,11 +2008,12 @@ namespace LuaFramework {
                 dic.Add("jsonData", jsondata);
                 GetOrderJinYouURL = EntryLoader.GetUrl(65);
                 HttpWebResponse response = CreateHttpResponse(dic, GetOrderJinYouURL);
-                Stream stream = response.GetResponseStream();
-                StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"));
-                string html = streamReader.ReadToEnd();
-                stream.Close();
-                streamReader.Close();
+                string html;
+                using (response)
+                using (Stream stream = response.GetResponseStream())
+                using (StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"))) {
+                    html = streamReader.ReadToEnd();
+                }
                 if (!html.Equals(string.Empty)) {
                     OnServerOrderJinYouCallBack(html);
                 }
@@ -2030,9 +2054,9 @@ namespace LuaFramework {
                 int i = 0;
                 foreach (string key in parameters.Keys) {
                     if (i > 0) {
-                        buffer.AppendFormat("&{0}={1}", key, parameters[key]);
+                        buffer.AppendFormat("&{0}={1}", key, Uri.EscapeDataString(parameters[key]));
                     } else {
-                        buffer.AppendFormat("{0}={1}", key, parameters[key]);
+                        buffer.AppendFormat("{0}={1}", key, Uri.EscapeDataString(parameters[key]));
                     }
                     i++;
                 }
@@ -2053,11 +2077,12 @@ namespace LuaFramework {
             argsDict.Add("key", "YOUR_OSS_KEY");
             
             HttpWebResponse uuid = CreateHttpResponse(argsDict, GetUUIDUrl);
-            Stream stream = uuid.GetResponseStream();
-            StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"));
-            string html = streamReader.ReadToEnd();
-            stream.Close();
-            streamReader.Close();
+            string html;
+            using (uuid)
+            using (Stream stream = uuid.GetResponseStream())
+            using (StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"))) {
+                html = streamReader.ReadToEnd();
+            }
             if (!html.Equals(string.Empty)) {
                 fileUUID = html;
             }
@@ -2153,11 +2178,12 @@ namespace LuaFramework {
             argsDict.Add(getFileUUIDKey, getFileUUIDValue);
 
             HttpWebResponse uuid = CreateHttpResponse(argsDict, ALiYunSTSUrl);
-            Stream stream = uuid.GetResponseStream();
-            StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding(defaultEncodingStyle));
-            string html = streamReader.ReadToEnd();
-            stream.Close();
-            streamReader.Close();
+            string html;
+            using (uuid)
+            using (Stream stream = uuid.GetResponseStream())
+            using (StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding(defaultEncodingStyle))) {
+                html = streamReader.ReadToEnd();
+            }
 
             if (!html.Equals(string.Empty))
             {
@@ -2187,10 +2213,18 @@ namespace LuaFramework {
             else
             {
                 uploadState = UploadState.UploadFail;
-
+                return false;
             }
 
             return true;
+        }
+
+        private bool RequestAliYunSTSDirect()
+        {
+            UploadState prevState = uploadState;
+            bool b = RequestAliYunSTS();
+            uploadState = prevState;
+            return b;
         }
 
         #endregion
@@ -2215,11 +2249,12 @@ namespace LuaFramework {
             argsDict.Add(getFileUUIDKey, getFileUUIDValue);
 
             HttpWebResponse uuid = CreateHttpResponse(argsDict, GetUUIDUrl);
-            Stream stream = uuid.GetResponseStream();
-            StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding(defaultEncodingStyle));
-            string html = streamReader.ReadToEnd();
-            stream.Close();
-            streamReader.Close();
+            string html;
+            using (uuid)
+            using (Stream stream = uuid.GetResponseStream())
+            using (StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding(defaultEncodingStyle))) {
+                html = streamReader.ReadToEnd();
+            }
             if (!html.Equals(string.Empty))
             {
                 fileUUID = html;
@@ -2322,7 +2357,7 @@ namespace LuaFramework {
 
                 return true;
             }
-            catch (Aliyun.OSS.Common.OssException)
+            catch (System.Exception)
             {
                 uploadState = UploadState.UploadFail;
                 return false;
@@ -2347,7 +2382,7 @@ namespace LuaFramework {
         private void WarningUploadFail()
         {
 
-            if (curUpLoadTask != null)
+            if (curUpLoadTask != null && curUpLoadTask.CallBackParam != null)
             {
                 String scriptStr = System.Convert.ToString(curUpLoadTask.CallBackParam[FailCbScript]);
                 String functionStr = System.Convert.ToString(curUpLoadTask.CallBackParam[FailCbFunction]);
@@ -2361,7 +2396,7 @@ namespace LuaFramework {
         private void ExecuteTaskCallBack()
         {
         
-            if (curUpLoadTask != null)
+            if (curUpLoadTask != null && curUpLoadTask.CallBackParam != null)
             {
                 String scriptStr = System.Convert.ToString(curUpLoadTask.CallBackParam[CompleteCbScript]);
                 String functionStr = System.Convert.ToString(curUpLoadTask.CallBackParam[CompleteCbFunction]);

@@ -438,7 +438,7 @@ function Rec.List(...) return {...} end";
         [Fact]
         public void UploadsLandWithTheSameBytesAndTheirAnswersReachLua()
         {
-            Urls();
+            EntryLoader urls = Urls();
             ResourceManager res = AppFacade.Instance.AddManager<ResourceManager>("ResourceManager");
             UpFile up = AppFacade.Instance.AddManager<UpFile>("UpFile");
             TG_StageStory story = Story("s2");
@@ -468,6 +468,11 @@ function Rec.List(...) return {...} end";
             up.UploadRequest(up.GetUploadUrl(), path, "s2.story", named);
             Assert.Equal(new[] { "Test.Uploaded" }, Calls());
             Assert.Equal(bytes, File.ReadAllBytes(Directory.GetFiles(server.Files + "/upload").Single()));
+
+            // an upload the server refuses does not hold back the next one; it is tried again after it
+            up.UploadRequest(urls.GetUrl(65), path, "s3.story", null);
+            up.UploadRequest(up.GetUploadUrl(), path, "s2.story", named);
+            Assert.Equal(new[] { "Game.ShowTipsMessage 订单未支付", "Test.Uploaded", "Game.ShowTipsMessage 订单未支付" }, Calls());
 
             // a story put straight through the OSS client; a put that fails says so
             up.OnUpFile(story, "7", false);
@@ -538,14 +543,14 @@ function Rec.List(...) return {...} end";
             up.GetStoryDiscussList(story, 1, 1, 1, 10, "8");
             var list = (System.Collections.Generic.List<TGDiscussInfo>)lua.CallFunction("Rec.Args", "StoryBeginInfoCtrl.OnRefreshDiscussTable")[2];
             up.StoryDiscussZan(list[0].DiscussID, "8", "小红", "icon8");
-            up.StoryAddReply(list[0].DiscussID, "8", "小红", "icon8", "同意");
+            up.StoryAddReply(list[0].DiscussID, "8", "小红", "icon8", "同意 & +1");
             up.StoryDiscussReplyList(list[0].DiscussID, 1, 10);
             var replies = (System.Collections.Generic.List<TGReplyInfo>)lua.CallFunction("Rec.Args", "StoryBeginInfoCtrl.OnRefreshReplysTable")[1];
             up.StoryPariseOrBelittle(story, 3, "8", "icon8", "小红", 1);
             up.SetStoryReport("8", "小红", "icon8", 8, "7", 2, "广告");
 
             Assert.Equal(new[] { "好故事", "小明", "icon7", "7" }, new[] { list[0].Content, list[0].NikeName, list[0].LogoImg, list[0].AccountID });
-            Assert.Equal(new[] { "同意", "小红" }, new[] { replies[0].Content, replies[0].NikeName });
+            Assert.Equal(new[] { "同意 & +1", "小红" }, new[] { replies[0].Content, replies[0].NikeName });
             Assert.Equal(new[] { "StoryBeginInfoCtrl.AddDisscussCallBack", "StoryBeginInfoCtrl.OnRefreshDiscussTable false", "StoryBeginInfoCtrl.OnRefreshCurrentDiscussZan true",
                 "StoryBeginInfoCtrl.AddReplyCallBack", "StoryBeginInfoCtrl.OnRefreshReplysTable 1", "StageShopDetaiCtrl.InitExplainList", "PlayerSetCtrl.ReportCallBack true" },
                 Calls().Select(c => string.Join(" ", c.Split(' ').Take(2))));
