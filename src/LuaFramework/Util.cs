@@ -2549,7 +2549,7 @@ namespace LuaFramework {
         /// <returns></returns>
         public static string GetTimeStamp()
         {
-            return (Convert.ToInt64((DateTime.Now - new DateTime(1970, 1, 1, 0, 0, 0, 0)).TotalMilliseconds)).ToString();
+            return (Convert.ToInt64((DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, 0)).TotalMilliseconds)).ToString();
         }
 
         /// <summary>
@@ -3705,7 +3705,7 @@ namespace LuaFramework {
         {
             thisClassName = className;
             thisFunctionName = functionName;
-            EventDelegate.Add(alpha.onFinished, OnTweenFinished);
+            EventDelegate.Add(alpha.onFinished, () => Util.CallMethod(className, functionName));
         }
 
         private static void OnTweenFinished()
