@@ -52,8 +52,8 @@ namespace NLog
 
         public void Fatal(string message, params object[] args)
         {
-            // Fatal is sent at plain log level, not as an error.
-            ACTDebug.Log(string.Format(message, args));
+            // Fatal is sent as an error.
+            ACTDebug.LogError(string.Format(message, args));
         }
     }
 }
