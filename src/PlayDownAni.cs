@@ -76,6 +76,7 @@ public class PlayDownAni : MonoBehaviour {
         this.uuid = uuid;
         this.funcName = func;
         callback = new callBackLua(fun);
+        lastTime = 0;
         IsPlayingAni = isBegin;
     }
 
