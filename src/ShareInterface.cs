@@ -33,7 +33,7 @@ public class ShareInterface : MonoBehaviour
         {
             if (null == instance)
             {
-                instance = new ShareInterface();
+                instance = FindObjectOfType(typeof(ShareInterface)) as ShareInterface;
             }
             return ShareInterface.instance;
         }
