@@ -238,6 +238,7 @@ namespace Core.Objects
             }
             catch (Exception)
             {
+                g.Destroy();
                 pool.Release(ref g);
                 throw;
             }
@@ -435,6 +436,7 @@ namespace Core.Objects
             BChargeProps.Clear();
             ARollTargets.Clear();
             BRollTargets.Clear();
+            AutoRollTargets.Clear();
 
             bulletChangeEffects.Clear();
             aRollIndex = 0;
@@ -640,7 +642,7 @@ namespace Core.Objects
             {
                 for (int row = 0; row < RowNum; row++)
                 {
-                    int now = row * RowNum + col;
+                    int now = row * ColNum + col;
                     TG_Item item = Items.At(now);
                     if (item != null)
                     {
