@@ -1,3 +1,0 @@
-using ProtoBuf;
-using ProtoBuf.Meta;
-using UnityEngine;
