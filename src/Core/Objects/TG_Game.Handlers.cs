@@ -689,10 +689,6 @@ namespace Core.Objects
 
         public int GetRollBackInfect(int rollBackedLines, int idx)
         {
-            int count = StageDate.Blocks.Count / 9;
-            int m = (count - 9 - rollBackedLines) * 9;
-            m = Math.Max(0, m);
-            int n = m + idx;
             int infect = 0;
             if (idx < (ColNum * RowNum))
             {
