@@ -229,17 +229,7 @@ namespace LuaFramework {
             string path = string.Format("file://{0}/{1}/{2}/{3}{4}", Application.persistentDataPath, "LuaFramework".ToLower(), Util.GetCurPlatform(), preLoadBundle[0], ".unity3d");
             WWW www = new WWW(path);
             yield return www;
-            if (!string.IsNullOrEmpty(www.error)) {
-                www.Dispose();
-                preLoadBundle.Remove(preLoadBundle[0]);
-                if (preLoadBundle.Count > 0) {
-                    StartCoroutine(PreLoadingRes());
-                } else {
-                    CompletePreLoading();
-                }
-                yield break;
-            }
-            AssetBundle bundle = AssetBundle.CreateFromMemoryImmediate(www.bytes);
+            AssetBundle bundle = string.IsNullOrEmpty(www.error) ? AssetBundle.CreateFromMemoryImmediate(www.bytes) : null;
             if (bundle == null) {
                 www.Dispose();
                 preLoadBundle.Remove(preLoadBundle[0]);
