@@ -245,6 +245,7 @@ public class TG_ItemAnimator : MonoBehaviour
         if (dropItem.DropPaths.Count < 2)
         {
             //掉落路径中小于两个点直接做处理
+            mCurAnimType = MainAnimType.None;
             return;
         }
         for (int i = 0; i < dropItem.DropPaths.Count; i++)

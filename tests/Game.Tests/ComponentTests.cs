@@ -399,6 +399,14 @@ for _, n in ipairs({ 'SetStepIdData', 'ShowGuide', 'CloseGuide', 'SendGuideStepT
             a.Show(0f);
             FrameDriver.Tick();
             Assert.Equal(Vector3.one, a.transform.localScale);
+
+            // a drop path of one point is not played
+            List<LogType> logs = new List<LogType>();
+            Application.RegisterLogCallback((text, stack, type) => logs.Add(type));
+            item.DropPaths.RemoveRange(1, 2);
+            a.Drop(item, true);
+            Seconds(0.2f);
+            Assert.DoesNotContain(LogType.Exception, logs);
         }
 
         [Fact]

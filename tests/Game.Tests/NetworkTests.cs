@@ -119,6 +119,16 @@ function Call(i) return table.unpack(Got[i], 1, Got[i].n) end";
                 c.Close();
             }
             Assert.Equal(100, echoed);
+
+            // a client that is reset connects again
+            var again = new System.Threading.SemaphoreSlim(0);
+            var r = new ActClient.Net.TcpClient(() => again.Release(), () => { }, (id, b, n) => { }, m => { });
+            r.Connect("127.0.0.1", server.TcpPort);
+            Assert.True(again.Wait(2000));
+            r.Reset();
+            r.Connect("127.0.0.1", server.TcpPort);
+            Assert.True(again.Wait(2000));
+            r.Close();
         }
 
         // A refused port reports the error; a server that closes reports the close; closing ourselves reports nothing.

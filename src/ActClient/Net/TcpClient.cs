@@ -200,6 +200,7 @@ namespace ActClient.Net
 		{
 			this.state = TCP_CLIENT_STATE.CLOSED;
 			socket.Close();
+			socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 			codec.Reset();
 		}
 
